@@ -1,0 +1,68 @@
+using UnityEngine;
+
+/// <summary>
+/// Shop entry for the flamethrower, same flow as CPManager with PRICE 200 and marker FT_Bought ==
+/// 2.
+/// </summary>
+public class FlameThrowerManager : MonoBehaviour {
+
+	
+	
+	public GameObject BUY;
+	public GameObject NOBUY;
+	
+	public GameObject buy1;
+	public GameObject buy2;
+	public GameObject buy3;
+	public GameObject buy4;
+	public GameObject buy5;
+	
+	static public int PRICE = 200;
+	
+	// Update is called once per frame
+	void Update () {
+		
+		if(Input.touchCount == 1)
+		{
+			Touch touch = Input.touches[0];
+			
+			if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
+			{
+				if(PlayerPrefs.GetInt("MONEY") <= PRICE)
+				{
+					
+					BUY.active = false;
+					NOBUY.active= true;
+					
+					
+				}
+				
+				buy1.active = false;
+				buy2.active = false;
+				buy3.active = false;
+				buy4.active = false;
+				buy5.active = false;
+				
+				if(PlayerPrefs.GetInt("FT_Bought") == 2)
+				{
+					NOBUY.active= true;
+					BUY.active = false;
+					
+				}
+				
+				else if(PlayerPrefs.GetInt("MONEY") >= PRICE)
+				{
+					BUY.active = true;
+					NOBUY.active= false;
+					
+					
+				}
+				
+				
+				
+				
+			}
+			
+		}
+	}
+}

@@ -1,0 +1,35 @@
+using UnityEngine;
+
+[System.Serializable]
+public class IsitaNewHIGHSCORE : MonoBehaviour
+{
+
+	
+	
+
+	public GameObject sign;
+	
+	public static bool BEATEN;
+	
+	
+	/// <summary>
+	/// Shows the sign only once per BEATEN being set, then clears the flag.
+	/// </summary>
+	void Start ()
+{
+	
+	bool tel = true;
+	if (BEATEN == tel)
+	{
+	sign.active = true;
+	BEATEN = false;
+	}
+	
+}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		
+	}
+}

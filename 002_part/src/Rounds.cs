@@ -1,0 +1,27 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the shared round count each frame and swaps the shoot button for its disabled twin once it
+/// reaches zero.
+/// </summary>
+public class Rounds : MonoBehaviour
+{
+    public GameObject shoot;
+    public GameObject shootdis;
+    static public int ROUNDS = 10;
+
+	void Update ()
+	{
+		GetComponent<GUIText>().text = ROUNDS.ToString();
+
+
+
+        // Only exactly zero swaps the buttons; nothing here turns them back on when rounds return.
+        if (ROUNDS == 0)
+        {
+            shoot.active = false;
+            shootdis.active = true;
+        }
+
+	}
+}

@@ -1,0 +1,148 @@
+using UnityEngine;
+
+
+/// <summary>
+/// Fires a ray from spawnpoint on each new touch on this GUI texture and damages the zombie by the
+/// body part tagged on the collider hit.
+/// </summary>
+public class Shoot_Adv2 : MonoBehaviour {
+
+    public GameObject MFlash;
+    public GameObject SGFlash;
+    public GameObject rayline;
+    public GameObject rayline2;
+    public GameObject spawnpoint;
+    public GameObject FlashPoint;
+    public float speed;
+    public int Range = 10000;
+    public ZombieAI objective;
+    public Transform Spawn;
+    public Transform cam = Camera.main.transform;
+    public LayerMask myLayerMask;
+    public bool isHit = false;
+	
+	public GameObject CurSplat;
+	public GameObject[] Splats;
+	public int randSplat;
+
+	void Update () {
+		
+
+		ZombieAI bonus = null;
+
+	
+		RaycastHit hit;
+
+		// Every touch that begins on the button this frame fires once, so two fingers landing
+		// together fire twice.
+		for (int i = 0; i <Input.touchCount; i++)
+		{
+			var h = Input.GetTouch(i);
+			Touch touch = Input.GetTouch(i);
+			if (h.phase == TouchPhase.Began && guiTexture.HitTest(h.position))
+			{
+
+				// A shot that hits nothing spends no ammo, since the ammo and flag updates sit
+				// inside this branch.
+				if (Physics.Raycast(spawnpoint.transform.position, spawnpoint.transform.forward, out hit, Range)) 
+				{
+					// Damage by tag: Head 5, Stomach 3, Torso 2, Leg 2, each arm 1. InjurySight
+					// records which part was hit, 1 to 6.
+					if(hit.collider.tag == "Head")
+					{
+						
+
+						
+						// The ZombieAI is looked up on the root of the hit collider, so body-part
+						// colliders must sit under a root that carries it.
+						bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );  
+						
+						bonus.ZombieHealth = bonus.ZombieHealth - 5;
+						bonus.InjurySight = 1;
+						
+						Instantiate( CurSplat, hit.point, Quaternion.identity );
+					}
+					if(hit.collider.tag == "Torso")
+					{
+						bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );  
+						bonus.InjurySight = 2;
+						
+						bonus.ZombieHealth = bonus.ZombieHealth - 2;
+						
+						Instantiate( CurSplat, hit.point, Quaternion.identity );
+					}
+					
+					if(hit.collider.tag == "Stomach")
+					{
+						Debug.Log("Shot, got you.");
+
+						
+						bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );  
+						
+						bonus.ZombieHealth = bonus.ZombieHealth - 3;
+						bonus.InjurySight = 3;
+						
+						Instantiate( CurSplat, hit.point, Quaternion.identity );
+					}
+					
+					
+					if(hit.collider.tag == "Leg")
+					{
+						
+						bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );  
+						
+						bonus.ZombieHealth = bonus.ZombieHealth - 2;
+						bonus.InjurySight = 4;
+						
+						Instantiate( CurSplat, hit.point, Quaternion.identity );
+					}
+					
+					
+					
+					if(hit.collider.tag == "Arm_L")
+					{
+
+						bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );  
+						
+						bonus.ZombieHealth = bonus.ZombieHealth - 1;
+						bonus.InjurySight = 5;
+						
+						Instantiate( CurSplat, hit.point, Quaternion.identity );
+					}
+					if(hit.collider.tag == "Arm_R")
+					{
+
+						bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );  
+						
+						bonus.ZombieHealth = bonus.ZombieHealth - 1;
+						bonus.InjurySight = 6;
+						
+						Instantiate( CurSplat, hit.point, Quaternion.identity );
+					}
+					
+					// Runs for any hit, tagged or not, so shooting a wall also spends a round.
+					Ammo2.AMMO--;
+					PistolManagert.pShoot = true;
+					startDisappera.shoot = true;
+					
+				}
+			}
+		}
+		
+		
+		
+		
+		
+		// Picks the splat for the next frame's shots, so the first shot uses whatever CurSplat was
+		// set to in the inspector.
+		CurSplat = Splats[Random.Range(0, Splats.Length)];
+		
+		
+	}
+	
+	void Flash ()
+	{
+		MFlash.active = false;
+		CancelInvoke("Flash");
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+[System.Serializable]
+public class n : MonoBehaviour
+{
+  public virtual void Start()
+  {
+  	// If this object starts active, GrenadeManager is set to 1.
+  	bool red=true;
+  	if(gameObject.active==red)
+  	PlayerPrefs.SetInt("GrenadeManager", 1);
+  }
+    public virtual void Main()
+  {
+  }
+}
