@@ -50,6 +50,7 @@ public class Deliver : MonoBehaviour
 
 	public virtual void Start()
 		{
+		Fix.amountFixed = 0 ;
 		InvokeRepeating("SpawnEnemies",3,6) ;
 		FixGUI.active = true ;
 		// Place runs 0.1 seconds later, after the rand values below are set.
@@ -82,16 +83,16 @@ public class Deliver : MonoBehaviour
 		if(SpawnInt==5) { currentpoint = point5 ; }
 		if(SpawnInt==6) { currentpoint = point6 ; }
 		if(SpawnInt==7) { currentpoint = point7 ; }
-		if(amountDelivered==3) 
+		if(Fix.amountFixed==3) 
 			{ 
 			MC.active = true ;
 			Invoke("Load",2) ; 
 			}
 		// The next item is shown when the count reaches its turn. Earlier items are not hidden
 		// here.
-		if(amountDelivered==0) { FixObj1.active = true ; }
-		if(amountDelivered==1) { FixObj2.active = true ; }
-		if(amountDelivered==2) { FixObj3.active = true ; }
+		if(Fix.amountFixed==0) { FixObj1.active = true ; }
+		if(Fix.amountFixed==1) { FixObj2.active = true ; }
+		if(Fix.amountFixed==2) { FixObj3.active = true ; }
 		}
 
 	public virtual void Load()

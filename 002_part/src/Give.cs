@@ -116,7 +116,7 @@ public class Give : MonoBehaviour
 	    if(RandPrize == 5 || RandPrize == 6)
 	    {
 		// Adds 10 to each of the three grenade counters, e.g. 3 becomes 13.
-		Grenade1.GRENADES = Grenade1.GRENADES +10;
+		PlayerPrefs.SetInt("GrenadeAmmo", PlayerPrefs.GetInt("GrenadeAmmo") + 10);
 		Grenade2.GRENADES2 = Grenade2.GRENADES2 +10;
 		grenade3.GRENADES3 = grenade3.GRENADES3 +10;
 		

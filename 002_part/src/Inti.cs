@@ -17,7 +17,7 @@ public class Inti : MonoBehaviour {
 	}
 	
 	
-	void Upadate () 
+	void Update () 
 	{
 		
 		if(Input.GetKeyDown(KeyCode.Escape))

@@ -12,12 +12,12 @@ public class Rounds : MonoBehaviour
 
 	void Update ()
 	{
-		GetComponent<GUIText>().text = ROUNDS.ToString();
+		GetComponent<GUIText>().text = Shoot.RoundAmount.ToString();
 
 
 
         // Only exactly zero swaps the buttons; nothing here turns them back on when rounds return.
-        if (ROUNDS == 0)
+        if (Shoot.RoundAmount == 0)
         {
             shoot.active = false;
             shootdis.active = true;

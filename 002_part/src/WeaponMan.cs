@@ -495,11 +495,11 @@ public class WalkAndStop : MonoBehaviour
 
 	void Update()
 	{
-        if(Walking == true)
+        if(Shoot.Walking == true)
         {
             animation.CrossFade(Walk);
         }
-        else if(Walking == false)
+        else if(Shoot.Walking == false)
         {   
         		animation.CrossFade(Stop);
         }

@@ -169,7 +169,7 @@ public class ZombieAI_ThirdOne : MonoBehaviour
                     Debug.Log("1");
                 }
 
-                else if (distForWaypoint2 < distForWaypoint3 && distForWaypoint2 < distForWaypoint4 && distForWaypoint2 < distForWaypoint5 && distForWaypoint2 < distForWaypoint1 && distForWaypoint1 <= 4 && lastWaypoint == 0)
+                else if (distForWaypoint2 < distForWaypoint3 && distForWaypoint2 < distForWaypoint4 && distForWaypoint2 < distForWaypoint5 && distForWaypoint2 < distForWaypoint1 && distForWaypoint2 <= 4 && lastWaypoint == 0)
                 {
                     target = wayPoint3;
                     this.lastWaypoint = 3;
