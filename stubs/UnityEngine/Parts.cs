@@ -164,7 +164,13 @@ namespace UnityEngine
 		{
 			get { if (!states.TryGetValue(name, out var s)) states[name] = s = new AnimationState { name = name }; return s; }
 		}
-		public bool Play(string animation) { playing = animation; played.Add(animation); this[animation].enabled = true; return true; }
+		/// <summary>Plays the clip; the others on the layer stop, as they do once a cross-fade ends.</summary>
+		public bool Play(string animation)
+		{
+			foreach (var s in states.Values) s.enabled = false;
+			playing = animation; played.Add(animation); this[animation].enabled = true;
+			return true;
+		}
 		public void CrossFade(string animation) => Play(animation);
 		public AnimationState CrossFadeQueued(string animation) { Play(animation); return this[animation]; }
 		public void Stop(string name) { if (playing == name) playing = null; this[name].enabled = false; }
