@@ -85,4 +85,45 @@ public class SurvivalTests : SceneTest
 		Assert.Equal(100, s.amountSpawned);
 		Assert.Empty(Zombies());
 	}
+
+	[Fact]
+	public void Always_UnlocksEachWeaponOnceAtItsKillCount()
+	{
+		var unlocks = new GameObject[5];
+		Script<Always>(set: a => (a.UPistol, a.UShot, a.UChain, a.UMachine, a.UFlame) = (unlocks[0] = Obj("P"), unlocks[1] = Obj("SG"), unlocks[2] = Obj("CS"), unlocks[3] = Obj("MG"), unlocks[4] = Obj("FT")));
+		foreach (var u in unlocks) u.active = false;
+		var keys = new[] { "P_Yes", "SG_Yes", "CS_Yes", "MG_Yes", "FT_Yes" };
+		var kills = new[] { 7, 22, 33, 40, 46 };
+		ThisGame.AK = 6;
+		Host.Frame();
+		Assert.All(unlocks, u => Assert.False(u.active));
+		for (int i = 0; i < 5; i++)
+		{
+			ThisGame.AK = kills[i];
+			Host.Frame();
+			Assert.Equal((i + 2, i + 2, true), (PlayerPrefs.GetInt(keys[i]), WeaponMan.weaponNo, unlocks[i].active));
+			Assert.False(i + 1 < 5 && unlocks[i + 1].active);
+		}
+		WeaponMan.weaponNo = 1;
+		Host.Frame();
+		Assert.Equal(1, WeaponMan.weaponNo);
+
+		var up = Script<UpWN>();
+		up.adds = true;
+		Host.Frames(2);
+		Assert.Equal((2, false), (WeaponMan.weaponNo, up.adds));
+	}
+
+	[Fact]
+	public void AmountKilled_RestartsEachSceneAndShowsTheCount()
+	{
+		AmountKilled.ZombiesKilled = 9;
+		var label = Label();
+		label.AddComponent<AmountKilled>().Color1 = new Color(1, 0, 0);
+		Host.Frame();
+		Assert.Equal(("0", 1f, 0f), (label.guiText.text, label.guiText.material.color.r, label.guiText.material.color.g));
+		AmountKilled.ZombiesKilled = 3;
+		Host.Frame();
+		Assert.Equal("3", label.guiText.text);
+	}
 }
