@@ -27,8 +27,6 @@ public class Shoot_Adv : MonoBehaviour {
 	
 	public void Update () {
 
-		ZombieAI bonus = null;
-
 		RaycastHit hit;
 
 		// Every touch that begins on the button while the shotgun is ready fires once. ShotgunManager
@@ -42,44 +40,16 @@ public class Shoot_Adv : MonoBehaviour {
 				shotgun = true;
 				Ammo.AMMO--;
 
-				// Damage by tag as in Shoot_Adv2: Head 5, Stomach 3, Torso 2, Leg 2, each arm 1.
+				// Damage by tag as in Shoot_Adv2: Head 5, Torso 2, Stomach 3, Leg 2, each arm 1;
+				// InjurySight records the part hit, 1 to 6.
 				if (Physics.Raycast(spawnpoint.transform.position, spawnpoint.transform.forward, out hit, Range))
 				{
-					if(hit.collider.tag == "Head")
+					int part = System.Array.IndexOf(new string[] { "Head", "Torso", "Stomach", "Leg", "Arm_L", "Arm_R" }, hit.collider.tag);
+					if (part >= 0)
 					{
-						bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );
-						bonus.ZombieHealth = bonus.ZombieHealth - 5;
-						bonus.InjurySight = 1;
-					}
-					if(hit.collider.tag == "Torso")
-					{
-						bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );
-						bonus.ZombieHealth = bonus.ZombieHealth - 2;
-						bonus.InjurySight = 2;
-					}
-					if(hit.collider.tag == "Stomach")
-					{
-						bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );
-						bonus.ZombieHealth = bonus.ZombieHealth - 3;
-						bonus.InjurySight = 3;
-					}
-					if(hit.collider.tag == "Leg")
-					{
-						bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );
-						bonus.ZombieHealth = bonus.ZombieHealth - 2;
-						bonus.InjurySight = 4;
-					}
-					if(hit.collider.tag == "Arm_L")
-					{
-						bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );
-						bonus.ZombieHealth = bonus.ZombieHealth - 1;
-						bonus.InjurySight = 5;
-					}
-					if(hit.collider.tag == "Arm_R")
-					{
-						bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );
-						bonus.ZombieHealth = bonus.ZombieHealth - 1;
-						bonus.InjurySight = 6;
+						ZombieAI bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );
+						bonus.ZombieHealth = bonus.ZombieHealth - new int[] { 5, 2, 3, 2, 1, 1 }[part];
+						bonus.InjurySight = part + 1;
 					}
 				}
 			}

@@ -44,7 +44,7 @@ namespace UnityEngine
 			doomed.Clear(); contacts.Clear(); loading.Clear(); OpenedUrls.Clear(); Logged.Clear(); Errors.Clear();
 			Physics.ignored.Clear(); PlayerPrefs.DeleteAll();
 			Input.current = new Touch[0]; Input.keys = new HashSet<KeyCode>();
-			Time.time = 0; Time.deltaTime = 0; Time.timeScale = 1; FrameCount = 0;
+			Time.time = 0; Time.deltaTime = 0; Time.timeScale = 1; FrameCount = 0; FrameTime = 0.02f;
 			Random.rng = new System.Random(seed);
 			AudioListener.pause = false; GUI.matrix = default;
 			loadRequest = null; LoadedLevel = null; QuitCalled = false; Keyboard = null; building = 0;
