@@ -338,7 +338,7 @@ public class ZombieTests : SceneTest
 		Host.Frame();
 		var first = a.wayPoint;
 		Assert.Equal(1, first.y);
-		Assert.InRange(new Vector2(first.x, first.z).magnitude, 0, 47);
+		Assert.InRange(new Vector3(first.x, 0, first.z).magnitude, 0, 47);
 		Assert.Same(holder.transform, a.transform.parent);
 		for (int n = 0; n < 500 && a.wayPoint == first; n++) Host.Frame();
 		Assert.NotEqual(first, a.wayPoint);

@@ -41,7 +41,6 @@ namespace UnityEngine
 		public int layer { get; set; }
 		public Transform transform { get; }
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) : this(name, true) { }
 		internal GameObject(string name, bool join)
 		{
@@ -148,7 +147,6 @@ namespace UnityEngine
 
 		public Vector3 localPosition { get => lpos; set => lpos = value; }
 		public Vector3 localScale { get => lscale; set => lscale = value; }
-		public Quaternion localRotation { get => lrot; set => lrot = value; }
 
 		public Vector3 position
 		{

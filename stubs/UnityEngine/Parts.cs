@@ -89,7 +89,6 @@ namespace UnityEngine
 	{
 		public Collider collider { get; internal set; }
 		public GameObject gameObject => collider.gameObject;
-		public Transform transform => collider.transform;
 	}
 
 	public class Rigidbody : Component
@@ -145,7 +144,6 @@ namespace UnityEngine
 
 	public class AnimationState
 	{
-		public string name { get; internal set; }
 		public bool enabled { get; set; }
 		public float speed { get; set; } = 1;
 	}
@@ -162,7 +160,7 @@ namespace UnityEngine
 
 		public AnimationState this[string name]
 		{
-			get { if (!states.TryGetValue(name, out var s)) states[name] = s = new AnimationState { name = name }; return s; }
+			get { if (!states.TryGetValue(name, out var s)) states[name] = s = new AnimationState(); return s; }
 		}
 		/// <summary>Plays the clip; the others on the layer stop, as they do once a cross-fade ends.</summary>
 		public bool Play(string animation)
@@ -250,8 +248,6 @@ namespace UnityEngine
 	{
 		/// <summary>A blank 64×64 texture centred on the position unless set.</summary>
 		public Rect pixelInset { get; set; } = new Rect(-32, -32, 64, 64);
-		public Color color { get; set; } = new Color(0.5f, 0.5f, 0.5f, 0.5f);
-		public Texture texture { get; set; }
 		internal override Rect ScreenRect
 		{
 			get { var p = transform.position; var r = pixelInset; return new Rect(p.x * Screen.width + r.x, p.y * Screen.height + r.y, r.width, r.height); }

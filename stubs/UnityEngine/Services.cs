@@ -86,9 +86,8 @@ namespace UnityEngine
 	public class TouchScreenKeyboard
 	{
 		public string text { get; set; }
-		public bool active { get; set; }
 		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline, bool secure, bool alert, string textPlaceholder) => Open(text);
-		public static TouchScreenKeyboard Open(string text) => Host.Keyboard = new TouchScreenKeyboard { text = text, active = true };
+		public static TouchScreenKeyboard Open(string text) => Host.Keyboard = new TouchScreenKeyboard { text = text };
 	}
 
 	public static class Physics
