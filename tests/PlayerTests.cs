@@ -12,10 +12,8 @@ public class PlayerTests : SceneTest
 	MSPFps_JS fps;
 	GUIText hud;
 
-	static GameObject Off(string name, GameObject parent = null) { var g = Obj(name, parent: parent); g.active = false; return g; }
 	static GameObject[] Many(string name, int n) => Enumerable.Range(0, n).Select(i => Off(name + i)).ToArray();
 	static bool[] Shown(GameObject[] gs) => gs.Select(g => g.active).ToArray();
-	static int Pref(string key) => PlayerPrefs.GetInt(key);
 	static void Press(GameObject button) { Tap(button); Host.Touch(new Vector2(5, 5), TouchPhase.Ended); Host.Frame(); }
 	static void Walk(GameObject go, float x) { go.transform.position = new Vector3(x, 0, 0); Host.Frames(2); }
 	static GameObject Body(string tag, float x = 0) { var g = Obj(tag, tag, pos: new Vector3(x, 0, 0)); g.AddComponent<SphereCollider>(); return g; }

@@ -6,9 +6,6 @@ using Xunit;
 /// <summary>Progress and scores: player level and XP (J5), high scores (J6), leaderboards (J7), redeem codes (J8).</summary>
 public class ProgressTests : SceneTest
 {
-	static GameObject Off(string name = "panel") { var g = Obj(name); g.active = false; return g; }
-	static GameObject[] Objs(int n, string name) => Enumerable.Range(0, n).Select(i => Obj(name + i)).ToArray();
-	static int Pref(string key) => PlayerPrefs.GetInt(key);
 	static bool[] Active(params GameObject[] gs) => gs.Select(g => g.active).ToArray();
 	static Dictionary<string, long> Board(long level, long high, long tzk) =>
 		new Dictionary<string, long> { ["LEADERBOARD_ID_LEVEL"] = level, ["LEADERBOARD_ID_HIGH"] = high, ["LEADERBOARD_ID_TZK"] = tzk };

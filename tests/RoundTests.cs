@@ -4,12 +4,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>The level's rounds: kill count (J17), refuel (J18), time challenge (J19), delivery (J20).</summary>
-public class RoundTests : SceneTest, IDisposable
+public class RoundTests : SceneTest
 {
-	// The refuel and delivery rounds last ~100 s: they run at 10 frames a second.
-	readonly float frameTime = Host.FrameTime;
-	public void Dispose() => Host.FrameTime = frameTime;
-
 	static GameObject Player()
 	{
 		var p = Obj("Player", "Player", pos: new Vector3(0, 0, -50));
@@ -122,6 +118,7 @@ public class RoundTests : SceneTest, IDisposable
 	{
 		Prefs(("XP", 10), ("Diamonds", 5));
 		Fix.FUEL = false; Fix.amountFixed = 3; CansLeft.cansLeftH = 0; ZombieAI.DEAD = Health.Freeze = false;
+		// About 100 s of game time: 10 frames a second (Host.Reset restores the rate).
 		Host.FrameTime = 0.1f;
 		GameObject p = null; Fix fix = null; GUIText cans = null;
 		Host.Build(() =>

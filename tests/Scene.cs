@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -28,6 +29,19 @@ public abstract class SceneTest
 		Host.Build(() => { c = (go ?? Obj(typeof(T).Name)).AddComponent<T>(); set?.Invoke(c); });
 		return c;
 	}
+
+	/// <summary>A scene object that starts inactive.</summary>
+	protected static GameObject Off(string name = "panel", GameObject parent = null)
+	{
+		var go = Obj(name, parent: parent);
+		go.active = false;
+		return go;
+	}
+
+	/// <summary>n scene objects named name0, name1, ...</summary>
+	protected static GameObject[] Objs(int n, string name) => Enumerable.Range(0, n).Select(i => Obj(name + i)).ToArray();
+
+	protected static int Pref(string key) => PlayerPrefs.GetInt(key);
 
 	/// <summary>A GUI button: a GUITexture at viewport (x, y), 64 px square.</summary>
 	protected static GameObject Button(float x = 0.5f, float y = 0.5f, string name = "button")

@@ -6,8 +6,6 @@ using Xunit;
 /// <summary>Shops: diamond shop (J9), money shop (J10), equip screen (J11), buying diamonds in the app (J12).</summary>
 public class ShopTests : SceneTest
 {
-	static int P(string key) => PlayerPrefs.GetInt(key);
-	static GameObject Off(string name) { var g = Obj(name); g.active = false; return g; }
 	static void Set(Component c, string field, object value) => c.GetType().GetField(field).SetValue(c, value);
 	static GameObject Get(Component c, string field) => (GameObject)c.GetType().GetField(field).GetValue(c);
 	static readonly Color Green = new Color(0, 1, 0), Red = new Color(1, 0, 0);
@@ -55,15 +53,15 @@ public class ShopTests : SceneTest
 		Assert.Equal("Pistol 99 100", Shown());
 		Assert.Equal((true, false, true, false), (pages[1].active, pages[2].active, buy.active, up.active));
 		Tap(buy); Host.Frame();
-		Assert.Equal((2, 1, "Pistol 4 1"), (P("P_Yes"), P("PistolBought"), Shown()));
+		Assert.Equal((2, 1, "Pistol 4 1"), (Pref("P_Yes"), Pref("PistolBought"), Shown()));
 		Assert.Equal((false, false), (buy.active, up.active));
 		Tap(up);
-		Assert.Equal((1, 0), (P("Diamonds"), P("PistolUpgrade")));
+		Assert.Equal((1, 0), (Pref("Diamonds"), Pref("PistolUpgrade")));
 		Tap(give); Host.Frame();
 		Assert.True(up.active);
 		Tap(up); Host.Frame();
 		// Level 1 has no price of its own in DisplayPurch: the last price stays.
-		Assert.Equal((1, "Pistol 4 97"), (P("PistolUpgrade"), Shown()));
+		Assert.Equal((1, "Pistol 4 97"), (Pref("PistolUpgrade"), Shown()));
 
 		Swipe(550, 250);
 		Assert.Equal(("Shotgun", true, false), (name.guiText.text, pages[2].active, pages[1].active));
@@ -86,7 +84,7 @@ public class ShopTests : SceneTest
 		Prefs(("Diamonds", 1000));
 		var (buy, up, _) = DiamondShop(page);
 		Tap(buy); Host.Frame(); Tap(up);
-		Assert.Equal((flag, 1, 1, 1000 - price - upPrice), (P(yes), P(key + "Bought"), P(key + "Upgrade"), P("Diamonds")));
+		Assert.Equal((flag, 1, 1, 1000 - price - upPrice), (Pref(yes), Pref(key + "Bought"), Pref(key + "Upgrade"), Pref("Diamonds")));
 	}
 
 	[Theory]
@@ -98,7 +96,7 @@ public class ShopTests : SceneTest
 		var (buy, up, _) = DiamondShop(page);
 		Assert.False(up.active);
 		Tap(buy); Tap(buy); Tap(buy); Tap(up);
-		Assert.Equal((2, 1, false), (P(key), P("Diamonds"), buy.active));
+		Assert.Equal((2, 1, false), (Pref(key), Pref("Diamonds"), buy.active));
 	}
 
 	[Fact]
@@ -108,7 +106,7 @@ public class ShopTests : SceneTest
 		var (buy, up, _) = DiamondShop(1);
 		Assert.Equal((false, true, 24), (buy.active, up.active, DisplayPurch.price));
 		Tap(up); Host.Frame(); Tap(up);
-		Assert.Equal((5, 76, 33, false), (P("PistolUpgrade"), P("Diamonds"), DisplayPurch.price, up.active));
+		Assert.Equal((5, 76, 33, false), (Pref("PistolUpgrade"), Pref("Diamonds"), DisplayPurch.price, up.active));
 	}
 
 	[Fact]
@@ -130,11 +128,11 @@ public class ShopTests : SceneTest
 		Host.Load("Shop"); Host.Frame();
 		Assert.Equal((true, "150", Red), (buy.active, money.guiText.text, money.guiText.material.color));
 		Tap(buy);
-		Assert.Equal((150, 0, 1), (P("MONEY"), P("FT_Bought"), loads));
+		Assert.Equal((150, 0, 1), (Pref("MONEY"), Pref("FT_Bought"), loads));
 		Tap(rad); Tap(man);
-		Assert.Equal((1050, true, false), (P("MONEY"), buy.active, nobuy.active));
+		Assert.Equal((1050, true, false), (Pref("MONEY"), buy.active, nobuy.active));
 		Tap(buy); Host.Frame();
-		Assert.Equal((850, 2, 2, 2), (P("MONEY"), P("FT_Bought"), P("BoughtItem_FT"), loads));
+		Assert.Equal((850, 2, 2, 2), (Pref("MONEY"), Pref("FT_Bought"), Pref("BoughtItem_FT"), loads));
 		Assert.Equal((false, "850"), (buy.active, money.guiText.text));
 		Tap(man);
 		Assert.Equal((false, true), (buy.active, nobuy.active));
@@ -167,7 +165,7 @@ public class ShopTests : SceneTest
 		Prefs(("MONEY", price)); Tap(man);
 		Assert.Equal((true, false), (buy.active, nobuy.active));
 		var was = bought; Tap(buy);
-		Assert.Equal((0, mark, true, false), (P("MONEY"), P(key), was.active, ReferenceEquals(was, bought)));
+		Assert.Equal((0, mark, true, false), (Pref("MONEY"), Pref(key), was.active, ReferenceEquals(was, bought)));
 		Host.Frame();
 		Assert.Equal(!ft, buy.active);
 		Prefs(("MONEY", price)); Tap(man);
@@ -190,9 +188,9 @@ public class ShopTests : SceneTest
 			var can = (tag = Label()).AddComponent<canBuy>(); can.price = 500; can.colorgreen = Green; can.colorred = Red;
 		});
 		Host.Touch(new Vector2(5, 5)); Host.Frame();
-		Assert.Equal((false, money, enough ? Green : Red), (c.check, P("MONEY"), tag.guiText.color));
+		Assert.Equal((false, money, enough ? Green : Red), (c.check, Pref("MONEY"), tag.guiText.color));
 		Tap(c.gameObject);
-		Assert.Equal(enough ? (3, 0, 3) : (0, 499, 1), (P("SG_Yes"), P("MONEY"), WeaponMan.weaponNo));
+		Assert.Equal(enough ? (3, 0, 3) : (0, 499, 1), (Pref("SG_Yes"), Pref("MONEY"), WeaponMan.weaponNo));
 		Assert.Equal((enough, !enough, Red), (c.notify.active, c.cantBuy.active, tag.guiText.color));
 		Assert.Equal((false, false, true, true, false, false), (WeaponMan.activeW, Shoot.isFlame, Shoot.initAmmo, WeaponMan.accessShootGUI, Shoot.canShoot, Shoot.down));
 	}
@@ -212,11 +210,11 @@ public class ShopTests : SceneTest
 			wipe = Obj().AddComponent<setmoney>();
 		});
 		Host.Touch(new Vector2(5, 5)); Host.Frame();
-		Assert.Equal((30, true, DateTime.Now.Day, false), (P("MONEY"), bonus.show.active, bonus.lastDay, menu.active));
+		Assert.Equal((30, true, DateTime.Now.Day, false), (Pref("MONEY"), bonus.show.active, bonus.lastDay, menu.active));
 		Tap(up);
 		Assert.Equal((true, 4), (menu.active, BuyWeapon.weaponInd));
 		wipe.poo = true; Host.Frame();
-		Assert.Equal(0, P("MONEY"));
+		Assert.Equal(0, Pref("MONEY"));
 	}
 
 	/// <summary>An equip button of type t with its "other" (equipped), "ws" and, where it has one, "dist" (locked) objects.</summary>
@@ -233,7 +231,7 @@ public class ShopTests : SceneTest
 	{
 		Prefs(("WeaponManager", 4), ("GrenadeManager", 3), ("RP_Bought", 2), ("GG_Bought", 2));
 		Script<IsActive>(); Script<n>(); Host.Frame();
-		Assert.Equal((1, 1), (P("WeaponManager"), P("GrenadeManager")));
+		Assert.Equal((1, 1), (Pref("WeaponManager"), Pref("GrenadeManager")));
 		GameObject shotgun = null, pistol = null, g1 = null, g2 = null; int loads = 0;
 		Host.Scene("Equip", () =>
 		{
@@ -245,9 +243,9 @@ public class ShopTests : SceneTest
 		Host.Load("Equip"); Host.Frame();
 		Assert.Equal((false, true, false, true), (shotgun.active, pistol.active, g1.active, g2.active));
 		Tap(pistol); Host.Frame();
-		Assert.Equal((2, 2, true, false), (P("WeaponManager"), loads, shotgun.active, pistol.active));
+		Assert.Equal((2, 2, true, false), (Pref("WeaponManager"), loads, shotgun.active, pistol.active));
 		Tap(g2); Host.Frame();
-		Assert.Equal((2, 3, true, false), (P("GrenadeManager"), loads, g1.active, g2.active));
+		Assert.Equal((2, 3, true, false), (Pref("GrenadeManager"), loads, g1.active, g2.active));
 
 		var parts = typeof(WeaponManager).GetFields().Select(f => f.Name).ToArray();
 		GameObject[] shown = null;
@@ -278,14 +276,14 @@ public class ShopTests : SceneTest
 		{
 			Host.Load("Equip"); Tap(e.gameObject);
 			Assert.Equal((false, false, true), (e.gameObject.active, Get(e, "other").active, Get(e, "dist").active));
-			Assert.Equal((9, 1), (P(choice), loads));
+			Assert.Equal((9, 1), (Pref(choice), loads));
 			Prefs((key, owned));
 		}
 		Host.Load("Equip"); Host.Frame();
 		Assert.Equal((true, false), (e.gameObject.active, Get(e, "other").active));
 		var ws = Get(e, "ws");
 		Tap(e.gameObject); Host.Frame();
-		Assert.Equal((code, true), (P(choice), ws.active));
+		Assert.Equal((code, true), (Pref(choice), ws.active));
 		Assert.Equal((false, true), (e.gameObject.active, Get(e, "other").active));
 	}
 
@@ -303,10 +301,10 @@ public class ShopTests : SceneTest
 		Tap(b500); Host.Frames(3);
 		Assert.Equal((true, true), (AndroidPurchases.BillingStarted, AndroidPurchases.Loaded));
 		Assert.Equal(new[] { "500diamonds" }, AndroidPurchases.Requested);
-		Assert.Equal((0, 0), (P("Diamonds"), P("Buy500")));
+		Assert.Equal((0, 0), (Pref("Diamonds"), Pref("Buy500")));
 		AndroidPurchases.MarkBought("500diamonds");
 		Host.Frames(3);
-		Assert.Equal((500, 1), (P("Diamonds"), P("Buy500")));
+		Assert.Equal((500, 1), (Pref("Diamonds"), Pref("Buy500")));
 		Tap(b500); Tap(b1500);
 		Assert.Equal(new[] { "500diamonds", "500diamonds2", "1500diamonds" }, AndroidPurchases.Requested);
 		UnityEngine.Object.Destroy(iab); Host.Frame();
@@ -336,7 +334,7 @@ public class ShopTests : SceneTest
 		Assert.True(AndroidPurchases.BillingStarted);
 		foreach (var p in new[] { "500diamonds", "1500diamonds", "500diamonds2", "1500diamonds2", "500diamonds3", "1500diamonds3" }) AndroidPurchases.MarkBought(p);
 		Host.Frames(3);
-		Assert.Equal((6007, 3, 3), (P("Diamonds"), P("Buy500"), P("Buy1500")));
+		Assert.Equal((6007, 3, 3), (Pref("Diamonds"), Pref("Buy500"), Pref("Buy1500")));
 		Host.Load("Menu");
 		Assert.False(AndroidPurchases.BillingStarted);
 	}

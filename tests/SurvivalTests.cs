@@ -22,8 +22,8 @@ public class SurvivalTests : SceneTest
 			s.zombie1 = s.zombie2 = s.zombie3 = s.zombie4 = z;
 			var p = Enumerable.Range(0, 7).Select(i => Obj("Point" + i, pos: new Vector3(i * 2, 0, 30))).ToArray();
 			(s.point1, s.point2, s.point3, s.point4, s.point5, s.point6, s.point7) = (p[0], p[1], p[2], p[3], p[4], p[5], p[6]);
-			s.WAVEGUI = Enumerable.Range(0, 21).Select(i => Obj("WaveGUI" + i)).ToArray();
-			s.WaveInfo = Enumerable.Range(0, 21).Select(i => Obj("WaveInfo" + i)).ToArray();
+			s.WAVEGUI = Objs(21, "WaveGUI");
+			s.WaveInfo = Objs(21, "WaveInfo");
 			foreach (var g in s.WAVEGUI) g.active = false;
 			Label("Left").AddComponent<ZIL>();
 		});

@@ -9,7 +9,6 @@ public class WeaponTests : SceneTest
 	GameObject fire, reload, headText, roundLabel, pay;
 	AudioSource[] reloadSounds;
 
-	static GameObject[] Objs(int n, string name) => Enumerable.Range(0, n).Select(i => Obj(name + i)).ToArray();
 	static AudioSource[] Sounds(int n) => Objs(n, "sound").Select(g => g.AddComponent<AudioSource>()).ToArray();
 	static int Pref(string key) => PlayerPrefs.GetInt(key);
 
