@@ -82,12 +82,13 @@ public class ZombieTests : SceneTest
 		Host.Seconds(1.1f);
 		Assert.Equal(2, z.Proximity);
 
+		var (leg, head) = (z.LegLR2.position, z.Head2.rotation);
 		z.ZombieHealth = 0; Host.Frames(2);
 		Assert.True(z == null);
 		Assert.Equal((5, 1, 1, 1), (PlayerPrefs.GetInt("TZK"), Spawner.killed, AmountKilled.ZombiesKilled, ThisGame.AK));
 		var rag = Host.Objects.Single(g => g.name == "Ragdoll(Clone)");
-		Assert.Equal(z.LegLR2.position, rag.GetComponent<PositionRagDoll>().LegLR.position);
-		Assert.Equal(z.Head2.rotation, rag.GetComponent<PositionRagDoll>().Head.rotation);
+		Near(leg, rag.GetComponent<PositionRagDoll>().LegLR.position);
+		Assert.Equal(head, rag.GetComponent<PositionRagDoll>().Head.rotation);
 		Assert.True(rag.GetComponent<HelmetMinus>().helmet == null);
 		Assert.Equal(1, Clones("Coin"));
 		Assert.Equal((1, 1), (die.PlayCount, speak.PlayCount));

@@ -120,17 +120,13 @@ namespace UnityEngine
 			Time.time += Time.deltaTime;
 
 			var live = Behaviours().ToList();
-			foreach (var b in live) Awaken(b);
-			foreach (var b in live.Where(b => !b.started && Runs(b)).ToList())
-			{
-				b.started = true;
-				if (Send(b, "Start") is IEnumerator e) StartCoroutine(b, e);
-			}
+			StartAll(live);
 			foreach (var b in live) if (b.started && Runs(b)) Send(b, "Update");
 			RunInvokes();
 			RunRoutines();
 			foreach (var b in live) if (b.started && Runs(b)) { Send(b, "LateUpdate"); Send(b, "OnGUI"); }
 			StepPhysics();
+			StartAll(Behaviours().ToList());
 			RunDestroys();
 			foreach (var op in loading.ToList())
 			{
@@ -138,6 +134,17 @@ namespace UnityEngine
 				if (op.progress >= 1) { op.isDone = true; loading.Remove(op); loadRequest = op.level; }
 			}
 			if (loadRequest != null) { var l = loadRequest; loadRequest = null; Load(l); }
+		}
+
+		/// <summary>Awakens and starts the behaviours not started yet: at the top of a frame, and for objects made during it, before its destroys.</summary>
+		static void StartAll(List<MonoBehaviour> live)
+		{
+			foreach (var b in live) Awaken(b);
+			foreach (var b in live.Where(b => !b.started && Runs(b)).ToList())
+			{
+				b.started = true;
+				if (Send(b, "Start") is IEnumerator e) StartCoroutine(b, e);
+			}
 		}
 
 		static bool Runs(MonoBehaviour b) => !b.destroyed && b.enabled && b.gameObject.Running;
