@@ -157,13 +157,21 @@ public class WeaponTests : SceneTest
 	public void J25_AnEmptyRoundLocksFiringAndAnEmptyReserveSwapsTheButton()
 	{
 		GameObject disabled = null;
-		var z = Armory("Head", ("SetWeapon", 2), ("P_Yes", 2));
-		Host.Build(() =>
+		void WithRounds() => Host.Build(() =>
 		{
 			var r = Label("roundsLeft").AddComponent<Rounds>();
 			r.shoot = fire; r.shootdis = disabled = Obj("fireOff");
 			disabled.active = false;
 		});
+		Armory(null);
+		WithRounds();
+		Shoot.RoundAmount = 0;
+		Host.Frames(3);
+		Assert.True(fire.active && !disabled.active);
+
+		Host.Reset();
+		var z = Armory("Head", ("SetWeapon", 2), ("P_Yes", 2));
+		WithRounds();
 		Host.Frame();
 		PlayerPrefs.SetInt("Pistol_Round", 0);
 		Tap(fire);

@@ -16,8 +16,9 @@ public class Rounds : MonoBehaviour
 
 
 
-        // Only exactly zero swaps the buttons; nothing here turns them back on when rounds return.
-        if (Shoot.RoundAmount == 0)
+        // Only exactly zero with a gun held swaps the buttons (the knife counts no rounds, so it never
+        // swaps); nothing here turns them back on when rounds return.
+        if (Shoot.notKnife && Shoot.RoundAmount == 0)
         {
             shoot.active = false;
             shootdis.active = true;
