@@ -409,6 +409,8 @@ public class WeaponTests : SceneTest
 		Assert.Equal((1, 4), (shotSound.PlayCount, Ammo.AMMO));
 		Host.Seconds(0.5f); Tap(shotgun);
 		Assert.Equal((2, 3, 94), (shotSound.PlayCount, Ammo.AMMO, z.ZombieHealth));
+		Host.Seconds(1); Host.Tap(shotgun); Tap(shotgun);
+		Assert.Equal((3, 2), (shotSound.PlayCount, Ammo.AMMO));
 		Assert.Empty(Host.Errors);
 	}
 

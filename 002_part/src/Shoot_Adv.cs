@@ -29,13 +29,15 @@ public class Shoot_Adv : MonoBehaviour {
 
 		RaycastHit hit;
 
-		// Every touch that begins on the button while the shotgun is ready fires once. ShotgunManager
-		// clears shotgun and canShoot when it plays the shot, so neither is reset here.
+		// A touch that begins on the button while the shotgun is ready fires once and clears canShoot,
+		// so two touches in one frame fire once. ShotgunManager clears shotgun when it plays the shot
+		// and brings canShoot back a second later.
 		for (int i = 0; i <Input.touchCount; i++)
 		{
 			Touch touch = Input.GetTouch(i);
 			if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position) && ShotgunManager.canShoot)
 			{
+				ShotgunManager.canShoot = false;
 				shotsound.Play();
 				shotgun = true;
 				Ammo.AMMO--;
