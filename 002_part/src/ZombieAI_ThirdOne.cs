@@ -126,7 +126,7 @@ public class ZombieAI_ThirdOne : MonoBehaviour
                     this.lastWaypoint = 2;
                     myTransform.rotation = Quaternion.Slerp(myTransform.rotation, Quaternion.LookRotation(target.position - myTransform.position), rotationSpeed * Time.deltaTime);
                     myTransform.position += transform.forward * (this.speed / 2) * Time.deltaTime;
-                    goTo = "wayPoint1";
+                    goTo = "wayPoint2";
                     Debug.Log("1");
                 }
                 else if (distForWaypoint3 < distForWaypoint4 && distForWaypoint3 < distForWaypoint5 && distForWaypoint3 < distForWaypoint1 && distForWaypoint3 < distForWaypoint2 && distForWaypoint3 > 4 && lastWaypoint == 0)
@@ -175,7 +175,7 @@ public class ZombieAI_ThirdOne : MonoBehaviour
                     this.lastWaypoint = 3;
                     myTransform.rotation = Quaternion.Slerp(myTransform.rotation, Quaternion.LookRotation(target.position - myTransform.position), rotationSpeed * Time.deltaTime);
                     myTransform.position += transform.forward * (this.speed / 2) * Time.deltaTime;
-                    goTo = "wayPoint1";
+                    goTo = "wayPoint3";
                     Debug.Log("1");
                 }
 
@@ -195,7 +195,7 @@ public class ZombieAI_ThirdOne : MonoBehaviour
                     this.lastWaypoint = 5;
                     myTransform.rotation = Quaternion.Slerp(myTransform.rotation, Quaternion.LookRotation(target.position - myTransform.position), rotationSpeed * Time.deltaTime);
                     myTransform.position += transform.forward * (this.speed / 2) * Time.deltaTime;
-                    goTo = "wayPoint4";
+                    goTo = "wayPoint5";
                     Debug.Log("1");
                 }
 
@@ -229,7 +229,7 @@ public class ZombieAI_ThirdOne : MonoBehaviour
                     this.lastWaypoint = 2;
                     myTransform.rotation = Quaternion.Slerp(myTransform.rotation, Quaternion.LookRotation(target.position - myTransform.position), rotationSpeed * Time.deltaTime);
                     myTransform.position += transform.forward * (this.speed / 2) * Time.deltaTime;
-                    goTo = "wayPoint1";
+                    goTo = "wayPoint2";
                     Debug.Log("1");
                 }
 
@@ -303,7 +303,7 @@ public class ZombieAI_ThirdOne : MonoBehaviour
                     this.lastWaypoint = 5;
                     myTransform.rotation = Quaternion.Slerp(myTransform.rotation, Quaternion.LookRotation(target.position - myTransform.position), rotationSpeed * Time.deltaTime);
                     myTransform.position += transform.forward * (this.speed / 2) * Time.deltaTime;
-                    goTo = "wayPoint4";
+                    goTo = "wayPoint5";
                     Debug.Log("1");
                 }
 
