@@ -399,7 +399,7 @@ public class ZombieTests : SceneTest
 		Assert.Equal(10, smoke.Simulated);
 		Assert.Contains(decal.material.mainTexture, new Texture[] { t1, t2 });
 		Assert.InRange(spin.rotationLad, 1, 359);
-		Assert.Equal(spin.rotationLad, spin.transform.rotation.z);
+		Assert.Equal(spin.rotationLad, spin.transform.eulerAngles.z, 2);
 		Assert.Equal(0.7f, lens.renderer.material.GetFloat("_BumpAmt"));
 		Assert.Equal(new Color(1, 0, 0), label.guiText.material.color);
 		Assert.Equal((2f, 2f), (GUI.matrix.m00, GUI.matrix.m11));
