@@ -437,7 +437,7 @@ public class ZombieTests : SceneTest
 
 	[Theory]
 	[InlineData(10, 0.035f)]
-	[InlineData(100, 0.002f)]
+	[InlineData(40, 0.007f)]
 	public void J36_DistortRipplesOnceAndScalesByDistance(float distDiv, float scale)
 	{
 		MainCamera();

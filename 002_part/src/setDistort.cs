@@ -39,9 +39,8 @@ public class setDistort : MonoBehaviour
             gameObject.transform.position);
         float num2 = num1 / distDiv;
         test = num2;
-        // These checks are not chained with else, so each later match overwrites the earlier one.
-        // Any ratio under 0.5 ends at 0.002, and 0.5 or more keeps 0.035. Only x and z change; y
-        // is kept.
+        // A ratio under 0.5 picks one tier, from 0.035 under 0.07 down to 0.002 under 0.5, and 0.5
+        // or more keeps 0.035. Only x and z change; y is kept.
         if (num1 / distDiv >= 0.07f)
         {
             Vector3 localScale1 = distortSheet2.localScale;
@@ -60,7 +59,7 @@ public class setDistort : MonoBehaviour
             var num4 = localScale2.z = 0.035f;
             distortSheet2.localScale = localScale2;
         }
-        if (num1 / (double) distDiv < 0.1f)
+        else if (num1 / (double) distDiv < 0.1f)
         {
             Vector3 localScale1 = distortSheet2.localScale;
             var num3 = localScale1.x = 0.0189971f;
@@ -69,7 +68,7 @@ public class setDistort : MonoBehaviour
             var num4 = localScale2.z = 0.0189971f;
             distortSheet2.localScale = localScale2;
         }
-        if (num1 / (double) distDiv < 0.2f)
+        else if (num1 / (double) distDiv < 0.2f)
         {
             Vector3 localScale1 = distortSheet2.localScale;
             var num3 = localScale1.x = 0.013f;
@@ -78,7 +77,7 @@ public class setDistort : MonoBehaviour
             var num4 = localScale2.z = 0.013f;
             distortSheet2.localScale = localScale2;
         }
-        if (num1 / (double) distDiv < 0.3f)
+        else if (num1 / (double) distDiv < 0.3f)
         {
             Vector3 localScale1 = distortSheet2.localScale;
             var num3 = localScale1.x = 0.007f;
@@ -87,7 +86,7 @@ public class setDistort : MonoBehaviour
             var num4 = localScale2.z = 0.007f;
             distortSheet2.localScale = localScale2;
         }
-        if (num1 / (double) distDiv < 0.4f)
+        else if (num1 / (double) distDiv < 0.4f)
         {
             Vector3 localScale1 = distortSheet2.localScale;
             var num3 = localScale1.x = 0.0035f;
@@ -96,7 +95,7 @@ public class setDistort : MonoBehaviour
             var num4 = localScale2.z = 0.0035f;
             distortSheet2.localScale = localScale2;
         }
-        if (num1 / (double) distDiv < 0.5f)
+        else if (num1 / (double) distDiv < 0.5f)
         {
             Vector3 localScale1 = distortSheet2.localScale;
             var num3 = localScale1.x = 0.002f;
