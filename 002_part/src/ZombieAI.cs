@@ -420,8 +420,7 @@ public class ZombieAI : MonoBehaviour {
 	public void OnTriggerStay(Collider other) {
 		if(other.gameObject.tag == "AttackZone"){
 			inArea = true;
-		}else
-			inArea = false;
+		}
 	}
 	public void OnTriggerExit(Collider otherObj) {
 		if(otherObj.gameObject.tag == "AttackZone"){
