@@ -53,7 +53,7 @@ public class PlayerTests : SceneTest
 	[Fact]
 	public void J21_DeathZoneKillsSavesAndOpensReplayMenu()
 	{
-		Prefs(("Mode", 1), ("XP", 10), ("HighScore", 3), ("HIGH", 2));
+		Prefs(("Mode", 1), ("XP", 10), ("HighScore", 3), ("HIGH", 2), ("HealthPacks", 1));
 		AmountKilled.ZombiesKilled = 5; WeaponMan.weaponNo = 2; Spawner.currentWave = 9;
 		IsitaNewHIGHSCORE.BEATEN = false; Health.DEAD = true;
 		Level();
@@ -67,7 +67,7 @@ public class PlayerTests : SceneTest
 		Zone("Pit", 10, "Death");
 		Walk(player, 10);
 		Host.Frame();
-		Assert.Equal(0, Health.LIVES);
+		Assert.Equal((0, 1), (Health.LIVES, Pref("HealthPacks")));
 		Assert.Equal("0", hud.text);
 		Assert.True(youdied.active && blood.active && lives[0].active && halos[0].active);
 		Assert.False(gui.active || gui2.active || fps.enabled || lives[10].active);

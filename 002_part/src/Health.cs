@@ -50,6 +50,7 @@ public class Health : MonoBehaviour {
 		if (other.gameObject.tag=="Death") {
 			LIVES = 0;
 			DEAD = true;
+			kill = true;
 		}
 	}
 
@@ -60,9 +61,9 @@ public class Health : MonoBehaviour {
 		if (LIVES >= 100) {
 			LIVES = 99;
 		}
-		// Below 15, one saved health pack is spent for +70, e.g. 10 becomes 80.
+		// Below 15, one saved health pack is spent for +70, e.g. 10 becomes 80; not after a Death zone.
 		if (LIVES < 15) { // get something from selling items menu
-			if(PlayerPrefs.GetInt("HealthPacks")>0)
+			if(PlayerPrefs.GetInt("HealthPacks")>0 && kill==false)
 			{
 				LIVES += 70;
 				PlayerPrefs.SetInt("HealthPacks",PlayerPrefs.GetInt("HealthPacks")-1);
@@ -120,7 +121,7 @@ public class Health : MonoBehaviour {
 		else if (LIVES > 10) {
 			LIVES_HUD = 1;
 		}
-		else if (LIVES == 0) {
+		else if (LIVES <= 0) {
 			LIVES_HUD = 0;
 		}
 		// Negative health is clamped before the death check.
