@@ -371,7 +371,7 @@ public class PlayerTests : SceneTest
 	[InlineData(6, 30, 2, 20, 0)]
 	[InlineData(6, 5, 2, 5, 0)]
 	[InlineData(0, 0, 3, 0, 10)]
-	[InlineData(11, 0, 4, 0, 10)]
+	[InlineData(11, 0, 3, 0, 10)]
 	[InlineData(5, 0, 4, 0, 0)]
 	[InlineData(2, 0, 5, 0, 0)]
 	public void GiveDrawsAPrizeHalfASecondAfterPaying(int seed, int money, int prize, int moneyAfter, int grenades)

@@ -112,7 +112,6 @@ public class Give : MonoBehaviour
 		}
 		
 		
-	    // Value 6 also matches the next branch, which runs afterwards and leaves prize 4 showing.
 	    if(RandPrize == 5 || RandPrize == 6)
 	    {
 		// Adds 10 to each of the three grenade counters, e.g. 3 becomes 13.
@@ -143,7 +142,7 @@ public class Give : MonoBehaviour
 		
 		}
 		
-		if(RandPrize == 6 || RandPrize == 7)
+		if(RandPrize == 7)
 	    {
 		
 		Prize1.active = false;
