@@ -112,7 +112,7 @@ public class ShopTests : SceneTest
 	[Fact]
 	public void J10_MoneyShopBuysTheFlamethrower()
 	{
-		Prefs(("MONEY", 150));
+		Prefs(("MONEY", 130), ("LastDay", DateTime.Now.Day - 1));
 		GameObject man = null, buy = null, nobuy = null, rad = null, money = null; int loads = 0;
 		Host.Scene("Shop", () =>
 		{
@@ -124,6 +124,7 @@ public class ShopTests : SceneTest
 			(rad = Button(0.8f, 0.5f, "rad")).AddComponent<RadGive>();
 			(money = Label()).AddComponent<DisplayAmount>().Color1 = Red;
 			Obj().AddComponent<TillBought>();
+			Obj().AddComponent<ac>().show = Off("note");
 		});
 		Host.Load("Shop"); Host.Frame();
 		Assert.Equal((true, "150", Red), (buy.active, money.guiText.text, money.guiText.material.color));

@@ -15,10 +15,12 @@ public class ac : MonoBehaviour
     if (THENOTE)
       show.active = true;
     lastDay = DateTime.Now.Day;
+    PlayerPrefs.SetInt("LastDay", lastDay);
   }
 
   public virtual void Start()
   {
+    lastDay = PlayerPrefs.GetInt("LastDay", lastDay);
     // Day-of-month difference: last day 14, today 15 gives 1, granting 20 coins.
     if (DateTime.Now.Day - lastDay == 1)
     {

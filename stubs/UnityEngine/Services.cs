@@ -36,7 +36,7 @@ namespace UnityEngine
 	public static class PlayerPrefs
 	{
 		internal static readonly Dictionary<string, object> store = new Dictionary<string, object>();
-		public static int GetInt(string key) => store.TryGetValue(key, out var v) && v is int i ? i : 0;
+		public static int GetInt(string key, int defaultValue = 0) => store.TryGetValue(key, out var v) && v is int i ? i : defaultValue;
 		public static void SetInt(string key, int value) => store[key] = value;
 		public static float GetFloat(string key) => store.TryGetValue(key, out var v) && v is float f ? f : 0;
 		public static void SetFloat(string key, float value) => store[key] = value;
