@@ -16,6 +16,12 @@ public class SoundMan : MonoBehaviour
 	
 	
 
+	void Start()
+	{
+		// The flag starts from the saved choice, so a mute survives a restart.
+		SoundOn = PlayerPrefs.GetInt("Sound") == 1;
+	}
+
 	// Update is called once per frame
 	void Update()
 	{
