@@ -186,7 +186,7 @@ public class WeaponTests : SceneTest
 	}
 
 	[Fact]
-	public void J25_FireHeldAtNothingSpendsARoundEachFrameAndAShotBarrelExplodes()
+	public void J25_FireHeldAtNothingSpendsARoundOncePerWaitTimeAndAShotBarrelExplodes()
 	{
 		Armory(null, ("SetWeapon", 2), ("P_Yes", 2));
 		GameObject barrel = null, remains = null; AudioSource boom = null;
@@ -204,10 +204,10 @@ public class WeaponTests : SceneTest
 		var spawn = Host.Objects.First(o => o.name == "spawn");
 		spawn.transform.rotation = Quaternion.Euler(0, 180, 0);
 		Host.Tap(fire); Host.Frames(5);
-		Assert.Equal(5, Pref("Pistol_Round"));
+		Assert.Equal(9, Pref("Pistol_Round"));
 		spawn.transform.rotation = Quaternion.identity;
-		Host.Frame();
-		Assert.Equal(4, Pref("Pistol_Round"));
+		Host.Seconds(0.4f);
+		Assert.Equal(8, Pref("Pistol_Round"));
 		Assert.True(remains.active);
 		Assert.Equal(("sillan", 2, 1), (barrel.tag, barrel.layer, boom.PlayCount));
 	}

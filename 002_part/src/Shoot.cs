@@ -305,11 +305,11 @@ if (PlayerPrefs.GetInt(PlayerPrefRound)<=0) {
                Headshot.hit=true;
                if (isFlame) zAI7.fireZombie=true;
               }
+	 }
             
             Attack = false;  
 	 CancelInvoke("Delay");
 	 Invoke("Delay",waitTime);
-	 }
 	}
 
 }
