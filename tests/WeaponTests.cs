@@ -68,6 +68,7 @@ public class WeaponTests : SceneTest
 	static void Swipe(float dx)
 	{
 		Host.Touch(new Vector2(240, 240)); Host.Frame();
+		Host.Touch(new Vector2(240 + dx, 240), TouchPhase.Moved); Host.Frame();
 		Host.Touch(new Vector2(240 + dx, 240), TouchPhase.Ended); Host.Frame();
 	}
 

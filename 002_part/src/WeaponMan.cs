@@ -119,6 +119,7 @@ void Update () {
                     if(endPos.x > startPos.x && endPos.x - startPos.x > swipeThreshold)
                         {
                         weaponNo--;
+                        startPos = endPos;
                         activeW = false;
                         // Every switch marks the ammo for reloading and blocks firing, so the new
                         // weapon's values, set further down this frame, apply before the next
@@ -134,6 +135,7 @@ void Update () {
                         {
                         
                         weaponNo++;
+                        startPos = endPos;
                         
                         	Shoot.isFlame = false;
                         	activeW = false;
