@@ -311,10 +311,10 @@ public class WeaponTests : SceneTest
 		Host.Build(() =>
 		{
 			if (part != null) z = Zombie(part);
-			MainCamera();
 			var spawn = Obj("spawn", pos: new Vector3(0, 1, 0));
 			pistol = Button(0.9f, 0.2f, "pistolFire");
 			var p = pistol.AddComponent<Shoot_Adv2>();
+			MainCamera();
 			p.spawnpoint = spawn; p.Splats = new[] { Host.Prefab(Obj("splat")) }; p.CurSplat = p.Splats[0];
 			ammoLabel = Label("pistolAmmo");
 			var a2 = ammoLabel.AddComponent<Ammo2>(); a2.Shoot = pistol; a2.Shoot_Disabled = pistolOff = Obj("pistolOff");
@@ -350,6 +350,7 @@ public class WeaponTests : SceneTest
 		Assert.True(pistolModel.animation.IsPlaying("PistolShoot"));
 		Assert.True(startDisappera.shoot);
 		Assert.Single(Host.Objects, o => o.name == "splat(Clone)");
+		Assert.Same(Camera.main.transform, pistol.GetComponent<Shoot_Adv2>().cam);
 		Host.Seconds(0.3f);
 		Assert.False(pistolFlash.active);
 		Assert.Empty(Host.Errors);

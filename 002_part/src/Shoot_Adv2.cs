@@ -17,13 +17,18 @@ public class Shoot_Adv2 : MonoBehaviour {
     public int Range = 10000;
     public ZombieAI objective;
     public Transform Spawn;
-    public Transform cam = Camera.main.transform;
+    public Transform cam;
     public LayerMask myLayerMask;
     public bool isHit = false;
 	
 	public GameObject CurSplat;
 	public GameObject[] Splats;
 	public int randSplat;
+
+	// Camera.main may not be read while the component is constructed, so it is read here.
+	void Start () {
+		cam = Camera.main.transform;
+	}
 
 	void Update () {
 		
