@@ -376,14 +376,14 @@ public class WeaponTests : SceneTest
 	}
 
 	[Fact]
-	public void J26_PistolMissSpendsNothingAndReloadsOnlyWhenEmpty()
+	public void J26_PistolMissSpendsABulletAndReloadsOnlyWhenEmpty()
 	{
 		Sidearms(null);
 		Tap(pistol);
-		Assert.Equal(40, Ammo2.AMMO);
+		Assert.Equal(39, Ammo2.AMMO);
 		Tap(pistolReload); Host.Seconds(1.5f);
 		Assert.Equal(0, pistolReloadSound.PlayCount);
-		Assert.Empty(pistolModel.animation.Played);
+		Assert.Equal(new[] { "PistolShoot" }, pistolModel.animation.Played);
 		Ammo2.AMMO = -2; Host.Frame();
 		Assert.Equal((0, "0", true), (Ammo2.AMMO, ammoLabel.guiText.text, Ammo2.EMPTY));
 		Assert.True(!pistol.active && pistolOff.active);

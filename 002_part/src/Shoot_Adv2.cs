@@ -47,8 +47,6 @@ public class Shoot_Adv2 : MonoBehaviour {
 			if (h.phase == TouchPhase.Began && guiTexture.HitTest(h.position))
 			{
 
-				// A shot that hits nothing spends no ammo, since the ammo and flag updates sit
-				// inside this branch.
 				if (Physics.Raycast(spawnpoint.transform.position, spawnpoint.transform.forward, out hit, Range)) 
 				{
 					// Damage by tag: Head 5, Stomach 3, Torso 2, Leg 2, each arm 1. InjurySight
@@ -125,12 +123,11 @@ public class Shoot_Adv2 : MonoBehaviour {
 						Instantiate( CurSplat, hit.point, Quaternion.identity );
 					}
 					
-					// Runs for any hit, tagged or not, so shooting a wall also spends a round.
-					Ammo2.AMMO--;
-					PistolManagert.pShoot = true;
-					startDisappera.shoot = true;
-					
 				}
+				// Runs for every shot, hit or miss, so shooting a wall or the sky also spends a round.
+				Ammo2.AMMO--;
+				PistolManagert.pShoot = true;
+				startDisappera.shoot = true;
 			}
 		}
 		
