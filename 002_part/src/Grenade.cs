@@ -16,9 +16,7 @@ public class Grenade : MonoBehaviour {
 			Touch touch = Input.GetTouch( i );
 			var touch2 = Input.GetTouch(i);
 			if (touch.phase == TouchPhase.Began ) {
-				if ( guiTexture.HitTest( touch.position)) {
-					// The saved count is lowered without a check; Grenade1 hides the button at
-					// zero.
+				if ( guiTexture.HitTest( touch.position) && PlayerPrefs.GetInt("GrenadeAmmo") > 0) {
 					PlayerPrefs.SetInt("GrenadeAmmo",PlayerPrefs.GetInt("GrenadeAmmo")-1);
 					GameObject g = (GameObject)Instantiate(grenade,spawnpoint.transform.position,spawnpoint.transform.rotation);
 					// Thrown along the grenade's own forward axis with the inspector speed as
