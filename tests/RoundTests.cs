@@ -83,9 +83,10 @@ public class RoundTests : SceneTest
 		Host.Seconds(1.02f);
 		Assert.Equal(("1", true, false), (count.text, d.FixGUI.active, d.skull.active));
 		Assert.Equal(d.currentpoint.transform.position, Assert.Single(Zombies()).transform.position);
-		Host.Seconds(5);
+		Host.Seconds(14.5f);
 		var zombies = Zombies();
-		Assert.Equal(2, zombies.Length);
+		// spawns at 1, 5.75, 10.5, 15
+		Assert.Equal(4, zombies.Length);
 		foreach (var z in zombies) z.GetComponent<ZombieAI>().ZombieHealth = 0;
 		Host.Frames(2);
 		Assert.Equal((0, "0"), (DefeatCount.DefeatAmount, count.text));
@@ -256,7 +257,7 @@ public class RoundTests : SceneTest
 		Assert.Equal(("1:59", 1, false), (clock.text, PlayerPrefs.GetInt("GameTime"), tc.MC.active));
 		Assert.Equal((true, false), (tc.FixGUI.active, tc.skull.active));
 		Host.Seconds(58.5f);
-		Assert.Equal(("0:59", 12), (clock.text, Zombies().Length));
+		Assert.Equal(("0:59", 18), (clock.text, Zombies().Length));
 		Host.Seconds(59);
 		Assert.True(TimeCount.over && tc.MC.active && ZombieAI.DEAD && Health.Freeze);
 		Assert.False(tc.GUI1.active || tc.GUI2.active);

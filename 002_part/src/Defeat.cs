@@ -54,7 +54,7 @@ public class Defeat : MonoBehaviour
 		{
 		timer=5;
 		InvokeRepeating("TimeChange",0,10) ;
-		InvokeRepeating("SpawnEnemies",1,timer) ;
+		Invoke("SpawnEnemies",1) ;
 		FixGUI.active = true ;
 		Invoke("Place",0.1f) ;
 		rand1 = UnityEngine.Random.Range(1,4) ;
@@ -65,6 +65,7 @@ public class Defeat : MonoBehaviour
 
 	public virtual void SpawnEnemies()
 		{
+		Invoke("SpawnEnemies",timer) ;
 		var well = (GameObject)Instantiate(currentzombie,currentpoint.transform.position,transform.rotation) ;
 		}
 

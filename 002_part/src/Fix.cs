@@ -82,9 +82,8 @@ public class Fix : MonoBehaviour
 
 		InvokeRepeating("TimeChange", 0f , 12f);
 
-		// InvokeRepeating reads the interval once, here. One enemy spawns every 6 seconds,
-		// starting 1 second in.
-		InvokeRepeating("SpawnEnemies", 1f , timer);
+		// One enemy spawns 1 second in, then one timer seconds after each spawn.
+		Invoke("SpawnEnemies", 1f);
 
 		FixGUI.active = true;
 
@@ -101,6 +100,7 @@ public class Fix : MonoBehaviour
 	
 	void SpawnEnemies ()
 	{
+		Invoke("SpawnEnemies", timer);
 		if(canSpawnA)
 		{
 			amountInLevel ++;

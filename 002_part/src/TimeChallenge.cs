@@ -46,12 +46,11 @@ public int SpawnInt;
 
 public bool adam;
 	public virtual void Start () {
-	// Set before InvokeRepeating reads it, so enemies spawn every 5 seconds, the first after 1
-	// second.
+	// The first enemy spawns after 1 second, the next timer seconds after each spawn.
 	timer = 5;
 	InvokeRepeating("TimeChange" , 0 , 5);
 
-	InvokeRepeating("SpawnEnemies" , 1 , timer);
+	Invoke("SpawnEnemies" , 1);
 	FixGUI.active = true;
 	Invoke("Place" , 0.1f);
 	rand1 = UnityEngine.Random.Range(1 , 4);
@@ -61,6 +60,7 @@ public bool adam;
 	}
 	public virtual void SpawnEnemies ()
 {
+	Invoke("SpawnEnemies" , timer);
 	// Uses whichever zombie and spawn point the latest Update picked.
 	GameObject zombie = (GameObject)Instantiate(currentzombie , currentpoint.transform.position , transform.rotation);
 }
