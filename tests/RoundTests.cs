@@ -179,10 +179,11 @@ public class RoundTests : SceneTest
 			hint.active = false;
 		});
 		Host.Frame();
-		Assert.False(f.In);
+		var l = f.lightd.GetComponent<Light>();
+		Assert.Equal((false, 0f), (f.In, l.intensity));
 		p.transform.position = gen.transform.position;
 		Host.Seconds(7);
-		Assert.Equal((8, true, true), (f.percent, f.tot.active, fill.isPlaying));
+		Assert.Equal((8, true, true, .5f), (f.percent, f.tot.active, fill.isPlaying, l.intensity));
 		Assert.Equal(new[] { 8 }, Enumerable.Range(0, 11).Where(i => f.load[i].active));
 		p.transform.position = new Vector3(0, 0, -50);
 		Host.Seconds(6);

@@ -44,7 +44,7 @@ public class FixMyself : MonoBehaviour
 	void Update () 
 	{
 
-		lightd.GetComponent<Light>().intensity = (intense / 4);
+		lightd.GetComponent<Light>().intensity = (intense / 4f);
 
 		sound = GameObject.FindWithTag("Blip").GetComponent(typeof(AudioSource)) as AudioSource;
 		 
