@@ -264,7 +264,7 @@ public class RoundTests : SceneTest
 		Assert.False(tc.GUI1.active || tc.GUI2.active);
 		Host.Seconds(1);
 		Assert.Equal((210, 55, 200), Rewards());
-		Assert.Equal(("0:-1", 1, null), (clock.text, tc.win.PlayCount, Host.LoadedLevel));
+		Assert.Equal(("0:0", 1, null), (clock.text, tc.win.PlayCount, Host.LoadedLevel));
 		Host.Seconds(1);
 		Assert.Equal(("Menu", 1, 1), (Host.LoadedLevel, PlayerPrefs.GetInt("GameTimeControl"), PlayerPrefs.GetInt("GameTime")));
 		Assert.True(tc.splash.active);
@@ -282,7 +282,7 @@ public class RoundTests : SceneTest
 		Assert.True(TimeCount.over);
 		TimeCount.over = false;
 		Host.Seconds(1.5f);
-		Assert.Equal(("0:-2", false, 0), (clock.text, TimeCount.over, PlayerPrefs.GetInt("GameTime")));
+		Assert.Equal(("0:0", false, 0), (clock.text, TimeCount.over, PlayerPrefs.GetInt("GameTime")));
 	}
 
 	[Fact]

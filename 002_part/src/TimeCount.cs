@@ -70,6 +70,7 @@ public class TimeCount : MonoBehaviour {
 
 	public void TakeTime (){
 
+	if (minutes > 0 || seconds > 0)
 	seconds--;	
 	
 	}
