@@ -83,9 +83,10 @@ public class RoundTests : SceneTest
 		Host.Seconds(1.02f);
 		Assert.Equal(("1", true, false), (count.text, d.FixGUI.active, d.skull.active));
 		Assert.Equal(d.currentpoint.transform.position, Assert.Single(Zombies()).transform.position);
-		Host.Seconds(5);
+		Host.Seconds(14.5f);
 		var zombies = Zombies();
-		Assert.Equal(2, zombies.Length);
+		// spawns at 1, 5.75, 10.5, 15
+		Assert.Equal(4, zombies.Length);
 		foreach (var z in zombies) z.GetComponent<ZombieAI>().ZombieHealth = 0;
 		Host.Frames(2);
 		Assert.Equal((0, "0"), (DefeatCount.DefeatAmount, count.text));
@@ -178,10 +179,11 @@ public class RoundTests : SceneTest
 			hint.active = false;
 		});
 		Host.Frame();
-		Assert.False(f.In);
+		var l = f.lightd.GetComponent<Light>();
+		Assert.Equal((false, 0f), (f.In, l.intensity));
 		p.transform.position = gen.transform.position;
 		Host.Seconds(7);
-		Assert.Equal((8, true, true), (f.percent, f.tot.active, fill.isPlaying));
+		Assert.Equal((8, true, true, .5f), (f.percent, f.tot.active, fill.isPlaying, l.intensity));
 		Assert.Equal(new[] { 8 }, Enumerable.Range(0, 11).Where(i => f.load[i].active));
 		p.transform.position = new Vector3(0, 0, -50);
 		Host.Seconds(6);
@@ -256,13 +258,13 @@ public class RoundTests : SceneTest
 		Assert.Equal(("1:59", 1, false), (clock.text, PlayerPrefs.GetInt("GameTime"), tc.MC.active));
 		Assert.Equal((true, false), (tc.FixGUI.active, tc.skull.active));
 		Host.Seconds(58.5f);
-		Assert.Equal(("0:59", 12), (clock.text, Zombies().Length));
+		Assert.Equal(("0:59", 18), (clock.text, Zombies().Length));
 		Host.Seconds(59);
 		Assert.True(TimeCount.over && tc.MC.active && ZombieAI.DEAD && Health.Freeze);
 		Assert.False(tc.GUI1.active || tc.GUI2.active);
 		Host.Seconds(1);
 		Assert.Equal((210, 55, 200), Rewards());
-		Assert.Equal(("0:-1", 1, null), (clock.text, tc.win.PlayCount, Host.LoadedLevel));
+		Assert.Equal(("0:0", 1, null), (clock.text, tc.win.PlayCount, Host.LoadedLevel));
 		Host.Seconds(1);
 		Assert.Equal(("Menu", 1, 1), (Host.LoadedLevel, PlayerPrefs.GetInt("GameTimeControl"), PlayerPrefs.GetInt("GameTime")));
 		Assert.True(tc.splash.active);
@@ -280,7 +282,7 @@ public class RoundTests : SceneTest
 		Assert.True(TimeCount.over);
 		TimeCount.over = false;
 		Host.Seconds(1.5f);
-		Assert.Equal(("0:-2", false, 0), (clock.text, TimeCount.over, PlayerPrefs.GetInt("GameTime")));
+		Assert.Equal(("0:0", false, 0), (clock.text, TimeCount.over, PlayerPrefs.GetInt("GameTime")));
 	}
 
 	[Fact]

@@ -68,6 +68,7 @@ public class WeaponTests : SceneTest
 	static void Swipe(float dx)
 	{
 		Host.Touch(new Vector2(240, 240)); Host.Frame();
+		Host.Touch(new Vector2(240 + dx, 240), TouchPhase.Moved); Host.Frame();
 		Host.Touch(new Vector2(240 + dx, 240), TouchPhase.Ended); Host.Frame();
 	}
 
@@ -186,7 +187,7 @@ public class WeaponTests : SceneTest
 	}
 
 	[Fact]
-	public void J25_FireHeldAtNothingSpendsARoundEachFrameAndAShotBarrelExplodes()
+	public void J25_FireHeldAtNothingSpendsARoundOncePerWaitTimeAndAShotBarrelExplodes()
 	{
 		Armory(null, ("SetWeapon", 2), ("P_Yes", 2));
 		GameObject barrel = null, remains = null; AudioSource boom = null;
@@ -204,10 +205,10 @@ public class WeaponTests : SceneTest
 		var spawn = Host.Objects.First(o => o.name == "spawn");
 		spawn.transform.rotation = Quaternion.Euler(0, 180, 0);
 		Host.Tap(fire); Host.Frames(5);
-		Assert.Equal(5, Pref("Pistol_Round"));
+		Assert.Equal(9, Pref("Pistol_Round"));
 		spawn.transform.rotation = Quaternion.identity;
-		Host.Frame();
-		Assert.Equal(4, Pref("Pistol_Round"));
+		Host.Seconds(0.4f);
+		Assert.Equal(8, Pref("Pistol_Round"));
 		Assert.True(remains.active);
 		Assert.Equal(("sillan", 2, 1), (barrel.tag, barrel.layer, boom.PlayCount));
 	}
@@ -310,10 +311,10 @@ public class WeaponTests : SceneTest
 		Host.Build(() =>
 		{
 			if (part != null) z = Zombie(part);
-			MainCamera();
 			var spawn = Obj("spawn", pos: new Vector3(0, 1, 0));
 			pistol = Button(0.9f, 0.2f, "pistolFire");
 			var p = pistol.AddComponent<Shoot_Adv2>();
+			MainCamera();
 			p.spawnpoint = spawn; p.Splats = new[] { Host.Prefab(Obj("splat")) }; p.CurSplat = p.Splats[0];
 			ammoLabel = Label("pistolAmmo");
 			var a2 = ammoLabel.AddComponent<Ammo2>(); a2.Shoot = pistol; a2.Shoot_Disabled = pistolOff = Obj("pistolOff");
@@ -349,6 +350,7 @@ public class WeaponTests : SceneTest
 		Assert.True(pistolModel.animation.IsPlaying("PistolShoot"));
 		Assert.True(startDisappera.shoot);
 		Assert.Single(Host.Objects, o => o.name == "splat(Clone)");
+		Assert.Same(Camera.main.transform, pistol.GetComponent<Shoot_Adv2>().cam);
 		Host.Seconds(0.3f);
 		Assert.False(pistolFlash.active);
 		Assert.Empty(Host.Errors);
@@ -374,14 +376,14 @@ public class WeaponTests : SceneTest
 	}
 
 	[Fact]
-	public void J26_PistolMissSpendsNothingAndReloadsOnlyWhenEmpty()
+	public void J26_PistolMissSpendsABulletAndReloadsOnlyWhenEmpty()
 	{
 		Sidearms(null);
 		Tap(pistol);
-		Assert.Equal(40, Ammo2.AMMO);
+		Assert.Equal(39, Ammo2.AMMO);
 		Tap(pistolReload); Host.Seconds(1.5f);
 		Assert.Equal(0, pistolReloadSound.PlayCount);
-		Assert.Empty(pistolModel.animation.Played);
+		Assert.Equal(new[] { "PistolShoot" }, pistolModel.animation.Played);
 		Ammo2.AMMO = -2; Host.Frame();
 		Assert.Equal((0, "0", true), (Ammo2.AMMO, ammoLabel.guiText.text, Ammo2.EMPTY));
 		Assert.True(!pistol.active && pistolOff.active);
