@@ -1,12 +1,12 @@
 // The start: plays the host's part. It registers the two scenes it uses as builders (objects and
 // their inspector values), loads the menu, taps Play, and plays a survival round (Mode 1) for a
-// simulated minute, tapping the pistol's fire button now and then. The game's scripts do the rest.
+// simulated minute, tapping the pistol's fire button now and then while it points at a zombie. The game's scripts do the rest.
 using System;
 using UnityEngine;
 
 static class Program
 {
-	static GameObject play, fire;
+	static GameObject play, fire, muzzle;
 
 	static GameObject Obj(string name, string tag = null, Vector3 pos = default, GameObject parent = null)
 	{
@@ -82,13 +82,16 @@ static class Program
 		fire = Obj("Fire", pos: new Vector3(0.9f, 0.2f, 0));
 		fire.AddComponent<GUITexture>();
 		var pistol = fire.AddComponent<Shoot_Adv2>();
-		pistol.spawnpoint = Obj("Muzzle", pos: new Vector3(0, 1.5f, 0));
+		pistol.spawnpoint = muzzle = Obj("Muzzle", pos: new Vector3(0, 1.5f, 0));
 		pistol.CurSplat = Host.Prefab(Obj("Splat")); pistol.Splats = new[] { pistol.CurSplat };
 		var ammo = Obj("AmmoText").AddComponent<GUIText>().gameObject.AddComponent<Ammo2>();
 		ammo.Shoot = fire; ammo.Shoot_Disabled = Obj("FireDisabled");
 		Obj("Left").AddComponent<GUIText>().gameObject.AddComponent<ZIL>();
 		Obj("Kills").AddComponent<GUIText>().gameObject.AddComponent<AmountKilled>();
 	}
+
+	// A player fires only while the pistol points at something: a miss spends a round too.
+	static bool Aimed() => Physics.Raycast(muzzle.transform.position, muzzle.transform.forward, out RaycastHit _, 10000);
 
 	static void Main()
 	{
@@ -105,7 +108,7 @@ static class Program
 		{
 			for (int f = 0; f < perSecond; f++)
 			{
-				if (f % (perSecond / 3) == 0 && fire.active) Host.Tap(fire);
+				if (f % (perSecond / 3) == 0 && fire.active && Aimed()) Host.Tap(fire);
 				Host.Frame();
 			}
 			Console.WriteLine($"{second,2}s  wave {Spawner.currentWave}  left {Spawner.LEFT}  kills {AmountKilled.ZombiesKilled}  lives {Health.LIVES}  XP {PlayerPrefs.GetInt("XP")}");

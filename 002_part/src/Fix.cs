@@ -258,7 +258,8 @@ public class Fix : MonoBehaviour
 
 	void TimeChange()
 	{
-		timer -= 0.2f;
+		// Spawning speeds up to one enemy a second at most, never one every frame.
+		if(timer > 1) timer -= 0.2f;
 	}
 
 	void Splash ()

@@ -163,7 +163,8 @@ Application.LoadLevel("Menu");
 }
 
 	public virtual void TimeChange (){
-	timer  -= 0.25f;
+	// Spawning speeds up to one enemy a second at most, never one every frame.
+	if(timer > 1) timer  -= 0.25f;
 	}
 	public virtual void Splash (){
 	ThisGame.Splash = true;
