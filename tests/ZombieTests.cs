@@ -197,6 +197,7 @@ public class ZombieTests : SceneTest
 		ZombieAI_Main.moveSpeed = 3;
 		Obj("Player", "Player", pos: new Vector3(0, 0, 12)).AddComponent<SphereCollider>().isTrigger = true;
 		Obj("Barricade", "barricade", pos: new Vector3(0, 0, 5)).AddComponent<BoxCollider>().isTrigger = true;
+		Obj("Other", pos: new Vector3(0, 0, 2)).AddComponent<SphereCollider>().isTrigger = true;
 		var go = Obj("Zombie");
 		go.AddComponent<SphereCollider>(); var anim = go.AddComponent<Animation>();
 		var z = Script<ZombieAI_Main>(go, m => { m.target = Obj("Target", pos: new Vector3(0, 0, 20)).transform; m.myTransform = go.transform; m.rotationSpeed = 5; });
@@ -208,8 +209,8 @@ public class ZombieTests : SceneTest
 		Assert.Equal((4, 1), (AnimationToDo.state, ZombieAI_Main.moveSpeed));
 		Assert.True(anim.IsPlaying("ClimbOver_LowObstacle"));
 		Host.Seconds(2.5f);
-		Assert.Equal((1, 3), (AnimationToDo.state, ZombieAI_Main.moveSpeed));
-		Host.Seconds(2);
+		Assert.Equal((1, 1), (AnimationToDo.state, ZombieAI_Main.moveSpeed));
+		Host.Seconds(5);
 		Assert.Equal((2, 0), (AnimationToDo.state, ZombieAI_Main.moveSpeed));
 		var at = go.transform.position;
 		Host.Frames(5);

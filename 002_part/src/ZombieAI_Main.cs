@@ -35,9 +35,7 @@ public static int moveSpeed = 1;
 		public void OnTriggerEnter(Collider other)
 		{
 
-		// This checks only that some Player exists in the scene, not that other is the player. Any
-		// trigger contact therefore switches to attack.
-		if(GameObject.FindWithTag ("Player"))
+		if(other.gameObject.tag == "Player")
 		{
 			AnimationToDo.state = 2;
 			moveSpeed = 0;
@@ -50,7 +48,7 @@ public static int moveSpeed = 1;
 		public void OnTriggerExit(Collider other1)
 		{
 
-		if(GameObject.FindWithTag ("Player"))
+		if(other1.gameObject.tag == "Player")
 		{
 			AnimationToDo.state = 1;
 			moveSpeed = 3;
