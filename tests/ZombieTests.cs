@@ -232,10 +232,10 @@ public class ZombieTests : SceneTest
 		Assert.Equal(4, z.zombieLives);
 		for (int k = 0; k < 3; k++) Shot("bullet");
 		Assert.Equal((1, 2, 0), (z.zombieLives, AnimationToDo.state, ZombieAI_Main.moveSpeed));
-		b.transform.position = Vector3.zero; Host.Frames(2);
-		Assert.Equal((0, 4), (z.zombieLives, AnimationToDo.state));
+		b.transform.position = Vector3.zero; Obj("b2", "bullet").AddComponent<SphereCollider>(); Host.Frames(2);
+		Assert.Equal((-1, 3), (z.zombieLives, AnimationToDo.state));
 		Host.Seconds(3.1f);
-		Assert.True(z == null);
+		Assert.Equal((true, 3), (z == null, AnimationToDo.state));
 	}
 
 	static ZombieAI_ThirdOne ThirdOne(Vector3 at, Vector3 victim) => Script<ZombieAI_ThirdOne>(Obj("Z", pos: at), z =>

@@ -26,11 +26,11 @@ public class HitByBulletGen : MonoBehaviour
 
     public virtual void Update()
     {
-        // Tests for exactly 0. Destroy removes the whole object 3 seconds later.
-        if (zombieLives == 0)
+        // Runs every frame from the last life on; Destroy removes the whole object 3 seconds later.
+        if (zombieLives <= 0)
         {
             ZombieAI_Main.moveSpeed = 0;
-            AnimationToDo.state = AnimationToDo.state + 2;
+            AnimationToDo.state = 3; //Fall
             Destroy(gameObject, 3);//Destroy zombie(parent) - everyting
         }
     }
