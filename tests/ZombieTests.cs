@@ -290,7 +290,7 @@ public class ZombieTests : SceneTest
 	}
 
 	[Fact]
-	public void J35_WalkFollowsWaypointsOnlyWhileThePlayerIsNear()
+	public void J35_WalkPatrolsTheWaypointsAndChasesANearPlayer()
 	{
 		var player = Obj("Player", pos: new Vector3(0, 0, -100));
 		var w = Script<ZombieAI_Walk>(Obj("Z"), w =>
@@ -300,17 +300,24 @@ public class ZombieTests : SceneTest
 			w.player = player.transform; w.detectplayerRadius = 50; w.speed = 5;
 		});
 		Host.Seconds(1);
-		Assert.Equal(Vector3.zero, w.transform.position);
-		player.transform.position = new Vector3(0, 0, -10);
+		Near(new Vector3(0, 0, 5), w.transform.position, 0.2f);
 		Host.Seconds(2);
 		Assert.Contains("Take 001", w.animation.Played);
-		Host.Seconds(1);
 		Assert.True(w.transform.position.x > 3);
+		Host.Seconds(1.5f);
+		Assert.True(w.rigidbody.velocity.x < -4);
+		player.transform.position = w.transform.position + new Vector3(0, 0, -10);
+		Host.Frame();
+		Near(new Vector3(0, 0, -5), w.rigidbody.velocity);
 		player.transform.position = w.transform.position + Vector3.right * 4;
 		Host.Frame();
 		var at = w.transform.position;
 		Host.Frames(5);
 		Assert.Equal(at, w.transform.position);
+		w.loop = false; player.transform.position = new Vector3(0, 0, -100);
+		Host.Seconds(6);
+		Near(new Vector3(10, 0, 10), w.transform.position, 1.05f);
+		Assert.Equal(Vector3.zero, w.rigidbody.velocity);
 	}
 
 	[Fact]

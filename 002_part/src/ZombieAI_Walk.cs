@@ -19,7 +19,7 @@ public class ZombieAI_Walk : MonoBehaviour
 
     public virtual void Update()
     {
-        // After the last point the index is out of range and Update does nothing more.
+        // With loop off, after the last point the index is out of range and Update does nothing more.
         if (currentWaypoint < waypoint.Length)
         {
             Vector3 target = waypoint[this.currentWaypoint].position;
@@ -32,7 +32,16 @@ public class ZombieAI_Walk : MonoBehaviour
             {
                 animation.Play("Take 001");
                 this.currentWaypoint++;
-
+                // With loop on, the last point leads back to the first; with it off, the zombie
+                // halts at each point and stays at the last.
+                if (loop)
+                {
+                    this.currentWaypoint %= waypoint.Length;
+                }
+                else
+                {
+                    velocity = Vector3.zero;
+                }
             }
             else
             {
@@ -48,21 +57,13 @@ public class ZombieAI_Walk : MonoBehaviour
                     }
                     else
                     {
-                        velocity = moveDirection.normalized * speed;
+                        velocity = moveDirectionToPlayer.normalized * speed;
                     }
 
                 }
                 else
                 {
-                    // With loop on, the index returns to the first point.
-                    if (loop)
-                    {                        
-                        this.currentWaypoint = 0; //reset zombie to waypoint 0                    
-                    }
-                    else
-                    {                        
-                        rigidbody.velocity = Vector3.zero;
-                    }
+                    velocity = moveDirection.normalized * speed;
                 }
             }
             rigidbody.velocity = velocity;
