@@ -197,6 +197,7 @@ public class ZombieTests : SceneTest
 		ZombieAI_Main.moveSpeed = 3;
 		Obj("Player", "Player", pos: new Vector3(0, 0, 12)).AddComponent<SphereCollider>().isTrigger = true;
 		Obj("Barricade", "barricade", pos: new Vector3(0, 0, 5)).AddComponent<BoxCollider>().isTrigger = true;
+		Obj("Other", pos: new Vector3(0, 0, 2)).AddComponent<SphereCollider>().isTrigger = true;
 		var go = Obj("Zombie");
 		go.AddComponent<SphereCollider>(); var anim = go.AddComponent<Animation>();
 		var z = Script<ZombieAI_Main>(go, m => { m.target = Obj("Target", pos: new Vector3(0, 0, 20)).transform; m.myTransform = go.transform; m.rotationSpeed = 5; });
@@ -208,8 +209,8 @@ public class ZombieTests : SceneTest
 		Assert.Equal((4, 1), (AnimationToDo.state, ZombieAI_Main.moveSpeed));
 		Assert.True(anim.IsPlaying("ClimbOver_LowObstacle"));
 		Host.Seconds(2.5f);
-		Assert.Equal((1, 3), (AnimationToDo.state, ZombieAI_Main.moveSpeed));
-		Host.Seconds(2);
+		Assert.Equal((1, 1), (AnimationToDo.state, ZombieAI_Main.moveSpeed));
+		Host.Seconds(5);
 		Assert.Equal((2, 0), (AnimationToDo.state, ZombieAI_Main.moveSpeed));
 		var at = go.transform.position;
 		Host.Frames(5);
@@ -231,10 +232,10 @@ public class ZombieTests : SceneTest
 		Assert.Equal(4, z.zombieLives);
 		for (int k = 0; k < 3; k++) Shot("bullet");
 		Assert.Equal((1, 2, 0), (z.zombieLives, AnimationToDo.state, ZombieAI_Main.moveSpeed));
-		b.transform.position = Vector3.zero; Host.Frames(2);
-		Assert.Equal((0, 4), (z.zombieLives, AnimationToDo.state));
+		b.transform.position = Vector3.zero; Obj("b2", "bullet").AddComponent<SphereCollider>(); Host.Frames(2);
+		Assert.Equal((-1, 3), (z.zombieLives, AnimationToDo.state));
 		Host.Seconds(3.1f);
-		Assert.True(z == null);
+		Assert.Equal((true, 3), (z == null, AnimationToDo.state));
 	}
 
 	static ZombieAI_ThirdOne ThirdOne(Vector3 at, Vector3 victim) => Script<ZombieAI_ThirdOne>(Obj("Z", pos: at), z =>
@@ -289,7 +290,7 @@ public class ZombieTests : SceneTest
 	}
 
 	[Fact]
-	public void J35_WalkFollowsWaypointsOnlyWhileThePlayerIsNear()
+	public void J35_WalkPatrolsTheWaypointsAndChasesANearPlayer()
 	{
 		var player = Obj("Player", pos: new Vector3(0, 0, -100));
 		var w = Script<ZombieAI_Walk>(Obj("Z"), w =>
@@ -299,17 +300,24 @@ public class ZombieTests : SceneTest
 			w.player = player.transform; w.detectplayerRadius = 50; w.speed = 5;
 		});
 		Host.Seconds(1);
-		Assert.Equal(Vector3.zero, w.transform.position);
-		player.transform.position = new Vector3(0, 0, -10);
+		Near(new Vector3(0, 0, 5), w.transform.position, 0.2f);
 		Host.Seconds(2);
 		Assert.Contains("Take 001", w.animation.Played);
-		Host.Seconds(1);
 		Assert.True(w.transform.position.x > 3);
+		Host.Seconds(1.5f);
+		Assert.True(w.rigidbody.velocity.x < -4);
+		player.transform.position = w.transform.position + new Vector3(0, 0, -10);
+		Host.Frame();
+		Near(new Vector3(0, 0, -5), w.rigidbody.velocity);
 		player.transform.position = w.transform.position + Vector3.right * 4;
 		Host.Frame();
 		var at = w.transform.position;
 		Host.Frames(5);
 		Assert.Equal(at, w.transform.position);
+		w.loop = false; player.transform.position = new Vector3(0, 0, -100);
+		Host.Seconds(6);
+		Near(new Vector3(10, 0, 10), w.transform.position, 1.05f);
+		Assert.Equal(Vector3.zero, w.rigidbody.velocity);
 	}
 
 	[Fact]
