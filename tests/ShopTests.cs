@@ -112,7 +112,7 @@ public class ShopTests : SceneTest
 	[Fact]
 	public void J10_MoneyShopBuysTheFlamethrower()
 	{
-		Prefs(("MONEY", 130), ("LastDay", DateTime.Now.Day - 1));
+		Prefs(("MONEY", 130), ("LastDay", DateTime.Now.AddDays(-1).Day));
 		GameObject man = null, buy = null, nobuy = null, rad = null, money = null; int loads = 0;
 		Host.Scene("Shop", () =>
 		{
@@ -206,7 +206,7 @@ public class ShopTests : SceneTest
 		{
 			(menu = Off("buyMenu")).AddComponent<BuyWeapon>();
 			var g = (up = Button(0.2f)).AddComponent<BuyGUIUp>(); g.buyMenu = menu; g.num = 4;
-			bonus = Obj("bonus").AddComponent<ac>(); bonus.show = Off("note"); bonus.lastDay = DateTime.Now.Day - 1;
+			bonus = Obj("bonus").AddComponent<ac>(); bonus.show = Off("note"); bonus.lastDay = DateTime.Now.AddDays(-1).Day;
 			Obj("same day").AddComponent<ac>().show = Off("note2");
 			wipe = Obj().AddComponent<setmoney>();
 		});

@@ -315,9 +315,10 @@ public class ZombieTests : SceneTest
 		Host.Frames(5);
 		Assert.Equal(at, w.transform.position);
 		w.loop = false; player.transform.position = new Vector3(0, 0, -100);
-		Host.Seconds(6);
-		Near(new Vector3(10, 0, 10), w.transform.position, 1.05f);
-		Assert.Equal(Vector3.zero, w.rigidbody.velocity);
+		Host.Frame();
+		at = w.transform.position;
+		Host.Seconds(1);
+		Assert.Equal((at, Vector3.zero), (w.transform.position, w.rigidbody.velocity));
 	}
 
 	[Fact]

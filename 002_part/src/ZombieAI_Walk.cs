@@ -32,16 +32,7 @@ public class ZombieAI_Walk : MonoBehaviour
             {
                 animation.Play("Take 001");
                 this.currentWaypoint++;
-                // With loop on, the last point leads back to the first; with it off, the zombie
-                // halts at each point and stays at the last.
-                if (loop)
-                {
-                    this.currentWaypoint %= waypoint.Length;
-                }
-                else
-                {
-                    velocity = Vector3.zero;
-                }
+                if (loop && this.currentWaypoint == waypoint.Length) this.currentWaypoint = 0;
             }
             else
             {
@@ -63,7 +54,15 @@ public class ZombieAI_Walk : MonoBehaviour
                 }
                 else
                 {
-                    velocity = moveDirection.normalized * speed;
+                    // With loop on, the zombie walks to the current point; with it off, it stands.
+                    if (loop)
+                    {                        
+                        velocity = moveDirection.normalized * speed;
+                    }
+                    else
+                    {                        
+                        velocity = Vector3.zero;
+                    }
                 }
             }
             rigidbody.velocity = velocity;

@@ -21,8 +21,8 @@ public class ac : MonoBehaviour
   public virtual void Start()
   {
     lastDay = PlayerPrefs.GetInt("LastDay", lastDay);
-    // Day-of-month difference: last day 14, today 15 gives 1, granting 20 coins.
-    if (DateTime.Now.Day - lastDay == 1)
+    // Last day 14 and today 15, or last day 31 and today the 1st, grant 20 coins.
+    if (DateTime.Now.AddDays(-1).Day == lastDay)
     {
       THENOTE = true;
       PlayerPrefs.SetInt("MONEY", PlayerPrefs.GetInt("MONEY") + 20);
