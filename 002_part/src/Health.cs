@@ -61,6 +61,8 @@ public class Health : MonoBehaviour {
 		if (LIVES >= 100) {
 			LIVES = 99;
 		}
+		// A Death zone's kill holds until a revive brings health back.
+		if (LIVES > 0) kill = false;
 		// Below 15, one saved health pack is spent for +70, e.g. 10 becomes 80; not after a Death zone.
 		if (LIVES < 15) { // get something from selling items menu
 			if(PlayerPrefs.GetInt("HealthPacks")>0 && kill==false)
