@@ -1,6 +1,7 @@
 // The start: plays the host's part. It registers the two scenes it uses as builders (objects and
 // their inspector values), loads the menu, taps Play, and plays a survival round (Mode 1) for a
-// simulated minute, tapping the pistol's fire button now and then while it points at a zombie. The game's scripts do the rest.
+// simulated minute, tapping the pistol's fire button now and then while it points at something.
+// The game's scripts do the rest.
 using System;
 using UnityEngine;
 
