@@ -7,8 +7,7 @@ public class AnimControl : MonoBehaviour
 	
 	public void Update ()
 	{
-		bool requested = true;
-		if (play == requested)
+		if (play)
 		{
 			animation.CrossFadeQueued("Pistol_WalkCycle");
 			play = false;

@@ -12,10 +12,9 @@ public class FtAnimman : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-	bool yeag = true;	
 	
 	// Plays the reload once per rel being set and clears it.
-	if (rel == yeag)
+	if (rel)
 	 {
 	  rel = false;
 	animation.CrossFade("FTReload");

@@ -8,10 +8,9 @@ public class GrenadePick : MonoBehaviour
   
   public virtual void Update()
   {
-  bool red=true;
   // The static flag is set elsewhere. The first instance that sees it plays the sound and clears
   // it, so the sound plays once per pickup.
-  if(gren==red)
+  if(gren)
   {
   cha.Play();
   gren=false;

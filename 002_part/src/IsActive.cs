@@ -8,8 +8,7 @@ public class IsActive : MonoBehaviour
   /// </summary>
   public virtual void Start()
   {
-  	bool red=true;
-  	if(gameObject.active==red)
+  	if(gameObject.active)
   	PlayerPrefs.SetInt("WeaponManager", 1);
   }
   public virtual void Main()

@@ -8,9 +8,8 @@ public class IsGrenadeExploded : MonoBehaviour
   
   public virtual void Update()
   {
-  bool red=true;
   // Static one-shot flag. The explosion sound plays once each time it is set, then it is cleared.
-  if(isEx==red)
+  if(isEx)
   {
   ex.Play();
   isEx=false;

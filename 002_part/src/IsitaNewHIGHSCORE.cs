@@ -18,8 +18,7 @@ public class IsitaNewHIGHSCORE : MonoBehaviour
 	void Start ()
 {
 	
-	bool tel = true;
-	if (BEATEN == tel)
+	if (BEATEN)
 	{
 	sign.active = true;
 	BEATEN = false;

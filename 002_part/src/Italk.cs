@@ -19,9 +19,8 @@ public class Italk : MonoBehaviour
   
   public virtual void Update()
   {
-  bool red=true;
   // The flag is consumed here, and the sentence chosen most recently is played.
-  if(isSpeaking==red)
+  if(isSpeaking)
   {
   isSpeaking=false;
   

@@ -11,9 +11,8 @@ public class KillCam : MonoBehaviour
 
   public virtual void Update()
   {
-    bool red=true;
     // The flag is cleared after playing, so each death plays CameraFall once.
-    if(Health.DEAD==red)
+    if(Health.DEAD)
   	{
   	animation.Play("CameraFall");
   	Health.DEAD=false;

@@ -24,9 +24,7 @@ public class MeldaraScript : MonoBehaviour {
 	
 	{
 	
-	var yes = true;
-	
-	if(whichome == yes)
+	if(whichome)
 	{
 	livesasdffads -= 5;
 	

@@ -8,9 +8,8 @@ public class PickHealth : MonoBehaviour {
 
 	public void Update () {
 
-		var yes =true;
 		// Plays the pickup sound once per raised flag, then clears it.
-		if(med==yes){
+		if(med){
 			cha.Play();
 			med=false;
 		}

@@ -5,7 +5,6 @@ public class RadGive : MonoBehaviour {
 	public bool up=false;
 
 	public void Update () {
-		var yes = true;
 		// Only reacts when exactly one finger is down.
 		if(Input.touchCount==1){
 			Touch touch = Input.touches[0];
@@ -17,7 +16,7 @@ public class RadGive : MonoBehaviour {
 		}
 		
 		// Adds 900 to the saved balance once per tap, then clears the flag.
-		if(up==yes){
+		if(up){
 			PlayerPrefs.SetInt("MONEY",PlayerPrefs.GetInt("MONEY")+900);
 			up=false;
 		}

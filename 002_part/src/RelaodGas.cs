@@ -9,14 +9,12 @@ public class RelaodGas : MonoBehaviour {
 	}
 
 	public void Update () {
-		var yes = true;
 		// A new touch on the button starts a refuel only when fuel is empty.
 		for ( var i = 0; i < Input.touchCount; i = i + 1 ) {
 			Touch touch = Input.GetTouch( i );
-			var touch2 = Input.GetTouch(i);
 			if (touch.phase == TouchPhase.Began ) {
 				if ( guiTexture.HitTest( touch.position)) {
-					if ( FireAmmo.EMPTY == yes) {
+					if ( FireAmmo.EMPTY) {
 						FtAnimman.rel=true;
 						// Refill lands 5 seconds later; taps meanwhile queue more calls.
 						Invoke("Reload",5);

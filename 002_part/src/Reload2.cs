@@ -9,14 +9,12 @@ public class Reload2 : MonoBehaviour {
 
 	public void Update () {
 		// Reload Method 1 for ammo
-		var yes = true;
 		// A new touch on the button reloads only when Ammo2 is empty.
 		for ( var i = 0; i < Input.touchCount; i = i + 1 ) {
 			Touch touch = Input.GetTouch( i );
-			var touch2 = Input.GetTouch(i);
 			if (touch.phase == TouchPhase.Began ) {
 				if ( guiTexture.HitTest( touch.position)) {
-					if ( Ammo2.EMPTY == yes) {
+					if ( Ammo2.EMPTY) {
 						PistolManagert.isLoading=true;
 						// The magazine refills one second after the tap.
 						Invoke("Reload",1);

@@ -14,12 +14,11 @@ public GameObject flash;
 	// Update is called once per frame
 	void Update ()
 	{
-	bool tel = true;
 	
 	// shot mirrors canShoot so it can be watched in the inspector.
 	shot = canShoot;
 	
-	if (Shoot_Adv.shotgun == tel)
+	if (Shoot_Adv.shotgun)
 	 {
 		flash.active = true;
 	    // A 0.001 s delay hides the muzzle flash on a following frame.

@@ -27,7 +27,6 @@ public class SoundMan : MonoBehaviour
 	{
 		// Sound 0 unpauses audio and 1 pauses it; SoundOn then writes the key for the next frame,
 		// so the shown state lags one frame.
-		bool yes = true;
 	    if (PlayerPrefs.GetInt("Sound") == 0)
 	    {
 		
@@ -47,7 +46,7 @@ public class SoundMan : MonoBehaviour
 		
 
 	// One of these two always runs, so Sound is rewritten every frame from SoundOn.
-	if(SoundOn == yes)
+	if(SoundOn)
 	{
 	
 	PlayerPrefs.SetInt("Sound", 1);

@@ -8,11 +8,10 @@ public class TriggerDetect : MonoBehaviour {
 	// Update is called once per frame
 	public void Update () {
 	
-	var yes = true;
 	
 	
 	// While Health.LEAVE is true, this runs every frame and overrides the trigger changes below.
-	if (Health.LEAVE == yes)
+	if (Health.LEAVE)
 	{
 	itis.active = false;
 	itsnot.active = true;

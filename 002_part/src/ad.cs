@@ -10,12 +10,11 @@ public class ad : MonoBehaviour
 
   public virtual void Update()
   {
-    bool empty = true;
     for (int touchIndex = 0; touchIndex < Input.touchCount; touchIndex++)
     {
       Touch touch = Input.GetTouch(touchIndex);
       // Only a fresh touch on this button while the clip is empty starts a reload.
-      if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position) && Ammo.EMPTY == empty)
+      if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position) && Ammo.EMPTY)
       {
         isreloading = true;
         Invoke("Reload", 1.5f);

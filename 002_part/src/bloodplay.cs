@@ -12,8 +12,7 @@ public class bloodplay : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool foha = true;
-		if (bloodplay.hitblood == foha)
+		if (bloodplay.hitblood)
 		{
 			bloodplay.hitblood = false;
 			this.audio2.Play();

@@ -6,7 +6,6 @@ public class cheat : MonoBehaviour {
 	public bool up=false;
 
 	public void Update () {
-		var yes = true;
 		// Counts single-finger taps on this element.
 		if(Input.touchCount==1){
 			Touch touch = Input.touches[0];
@@ -19,7 +18,7 @@ public class cheat : MonoBehaviour {
 		
 		// On the twentieth tap, taps is bumped past 20 below so this fires only once.
 		if(taps==20)up=true;
-		if(up==yes){
+		if(up){
 			taps++;
 			up=false;
 			// Submits saved level, highest wave and the TZK value to their leaderboards.

@@ -12,8 +12,7 @@ public class coinching : MonoBehaviour {
 	/// </summary>
 	public void Update () {
 
-		var yes =true;
-		if(ching==yes){
+		if(ching){
 			cha.Play();
 			ching=false;
 		}

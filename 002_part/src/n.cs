@@ -6,8 +6,7 @@ public class n : MonoBehaviour
   public virtual void Start()
   {
   	// If this object starts active, GrenadeManager is set to 1.
-  	bool red=true;
-  	if(gameObject.active==red)
+  	if(gameObject.active)
   	PlayerPrefs.SetInt("GrenadeManager", 1);
   }
     public virtual void Main()

@@ -10,12 +10,11 @@ public class reloadgt : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool emp = true;
 		int touches = UnityEngine.Input.touchCount;
 		for (int i = 0; i < touches; i++)
 		{
 			UnityEngine.Touch hit = UnityEngine.Input.GetTouch(i);
-			if (hit.phase == UnityEngine.TouchPhase.Began && this.guiTexture.HitTest(hit.position) && FireAmmo.EMPTY == emp)
+			if (hit.phase == UnityEngine.TouchPhase.Began && this.guiTexture.HitTest(hit.position) && FireAmmo.EMPTY)
 			{
 				this.sound.Play();
 			}

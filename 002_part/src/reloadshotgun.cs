@@ -10,8 +10,7 @@ public class reloadshotgun : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool emp = true;
-		if (Ammo.EMPTY == emp)
+		if (Ammo.EMPTY)
 		{
 			int touches = UnityEngine.Input.touchCount;
 			for (int i = 0; i < touches; i++)

@@ -26,10 +26,9 @@ public class shootplasma : MonoBehaviour {
 	public void Update () 
   {
   
-    bool lozie = true;
 
     for( var i = 0; i < Input.touchCount; ++i ){ 
-      if( Input.GetTouch(i).phase == TouchPhase.Began && GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position) && lasermanager.hasShot == lozie )
+      if( Input.GetTouch(i).phase == TouchPhase.Began && GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position) && lasermanager.hasShot )
       {
 
         // Cleared at once, so a second touch in the same frame does not fire again.

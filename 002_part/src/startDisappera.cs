@@ -9,8 +9,7 @@ public class startDisappera : MonoBehaviour {
 	/// While active, schedules hiding 0.3 seconds later; calls repeat each frame until Not runs.
 	/// </summary>
 	public void Update () {
-		var yes = true;
-		if(gameObject.active ==yes ){
+		if(gameObject.active){
 			Invoke("Not",0.3f);
 		}
 	}
