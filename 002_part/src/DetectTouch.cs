@@ -9,12 +9,11 @@ public class DetectTouch : MonoBehaviour
 		for(var i = 0;i<Input.touchCount;i++)
 			{
 			Touch touch = Input.GetTouch(i) ;
-			Touch thisTouch = Input.GetTouch(i) ;
 			// Only a touch that begins on this texture sets Sense.follow, and nothing here clears
 			// it.
 			if(touch.phase == TouchPhase.Began)
 				{
-				if(guiTexture.HitTest(thisTouch.position))
+				if(guiTexture.HitTest(touch.position))
 					{ 
 					Sense.follow = true ;
 					}

@@ -17,7 +17,6 @@ public class FlameThrowerShoot : MonoBehaviour {
 		// Each new touch on the button spends one fuel and shows the flame for one second.
 		for ( var i = 0; i < Input.touchCount; i = i + 1 ) {
 			Touch touch = Input.GetTouch( i );
-			var touch2 = Input.GetTouch(i);
 			if (touch.phase == TouchPhase.Began ) {
 				if ( guiTexture.HitTest( touch.position )) {
 

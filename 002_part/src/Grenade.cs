@@ -14,7 +14,6 @@ public class Grenade : MonoBehaviour {
 		// Each new touch on the button spends one saved grenade and throws one.
 		for ( var i = 0; i < Input.touchCount; i = i + 1 ) {
 			Touch touch = Input.GetTouch( i );
-			var touch2 = Input.GetTouch(i);
 			if (touch.phase == TouchPhase.Began ) {
 				if ( guiTexture.HitTest( touch.position) && PlayerPrefs.GetInt("GrenadeAmmo") > 0) {
 					PlayerPrefs.SetInt("GrenadeAmmo",PlayerPrefs.GetInt("GrenadeAmmo")-1);

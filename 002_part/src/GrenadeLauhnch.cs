@@ -20,7 +20,6 @@ public class GrenadeLauhnch : MonoBehaviour {
 		// Each new touch on the button spends one round and fires one grenade.
 		for ( var i = 0; i < Input.touchCount; i = i + 1 ) {
 			Touch touch = Input.GetTouch( i );
-			var touch2 = Input.GetTouch(i);
 			if (touch.phase == TouchPhase.Began ) {
 				if ( guiTexture.HitTest( touch.position)) {
 					Ammo3.AMMO-=1;

@@ -10,7 +10,6 @@ public class LevelSettings : MonoBehaviour {
 		for (var i = 0; i < Input.touchCount; ++i) 
 		{
 			Touch touch = Input.GetTouch(i);
-			Touch touch2 = Input.GetTouch(i);
 			
 			if (touch.phase == TouchPhase.Began) 
 			{

@@ -33,7 +33,6 @@ void Start ()
 	     
 		 Touch touch = Input.GetTouch(i);
 		 	 
-		 Touch touc1 = Input.GetTouch(i);
          // Any touch, not just the first, can open settings, but only while touchActive3 is true.
          if (touchActive3 == true && touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
 		 {

@@ -11,7 +11,6 @@ public class SpawnTurret : MonoBehaviour
   	for (int i = 0; i < (Input.touchCount); i++)
 	{
 		 Touch touch = Input.GetTouch(i); 
-         Touch touch2 = Input.GetTouch(i);
 		switch (touch.phase)
 		{
 			case TouchPhase.Began:

@@ -23,7 +23,6 @@ public class SurpriseResp_Yes : MonoBehaviour {
 	public void Update () {
 		for(var i = 0; i < Input.touchCount; i = i + 1){
 			Touch touch = Input.GetTouch( i );
-			var touch2 = Input.GetTouch(i);
 			if(touch.phase==TouchPhase.Began ){
 				if ( guiTexture.HitTest( touch.position)) {
 

@@ -30,8 +30,6 @@ public static bool touchActive;
 
 	var touch = Input.GetTouch(i);
 
-	var touchB = Input.GetTouch(i);
-
 
 // touchActive is static, so once cleared here it stays false for every TableFocus until a Start
 // sets it again.

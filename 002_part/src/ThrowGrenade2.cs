@@ -19,9 +19,8 @@ public class ThrowGrenade2 : MonoBehaviour {
 	
 		for (int i = 0; i < Input.touchCount; i++)
 		{
-			var h = Input.GetTouch(i);
 			Touch touch = Input.GetTouch(i);
-			if (h.phase == TouchPhase.Began && guiTexture.HitTest(h.position))
+			if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
 			{
 
 				// No check against zero here; blocking throws when empty relies on the button

@@ -19,9 +19,8 @@ public class ThrowGrenade3 : MonoBehaviour {
 	
 		for (int i = 0; i < Input.touchCount; i++)
 		{
-			var h = Input.GetTouch(i);
 			Touch touch = Input.GetTouch(i);
-			if (h.phase == TouchPhase.Began && guiTexture.HitTest(h.position))
+			if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
 			{
 
 				// grenade3 hides this button at zero, but a touch in the same frame can still take

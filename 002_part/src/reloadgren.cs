@@ -16,9 +16,8 @@ public AudioSource sound;
 
 		for (int i = 0; i <Input.touchCount; i++)
 		{
-			var h = Input.GetTouch(i);
 			Touch touch = Input.GetTouch(i);
-			if (h.phase == TouchPhase.Began && guiTexture.HitTest(h.position))
+			if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
 			{
 				if(Ammo3.EMPTY == true)
 				{
