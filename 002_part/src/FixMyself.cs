@@ -135,8 +135,8 @@ public class FixMyself : MonoBehaviour
 			jo = true;
 		}
 		
-		FixMyself clone = (FixMyself)gameObject.GetComponent(typeof(FixMyself));
-		clone.enabled = false;
+		FixMyself self = (FixMyself)gameObject.GetComponent(typeof(FixMyself));
+		self.enabled = false;
 
 
 	}

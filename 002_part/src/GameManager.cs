@@ -45,9 +45,9 @@ public class GameManager : MonoBehaviour {
 		if(PlayerPrefs.GetInt("Mode") == 1)
 		{
 			
-			Spawner clone =  (Spawner)Player.GetComponent(typeof(Spawner)); 
+			Spawner spawner =  (Spawner)Player.GetComponent(typeof(Spawner)); 
 			
-			clone.enabled = true;
+			spawner.enabled = true;
 			
 		}
 		
@@ -56,9 +56,9 @@ public class GameManager : MonoBehaviour {
 			
 			FixGUI.active = true;
 			
-			Fix clone =  (Fix)Player.GetComponent(typeof(Fix)); 
+			Fix fix =  (Fix)Player.GetComponent(typeof(Fix)); 
 			
-			clone.enabled = true;
+			fix.enabled = true;
 			
 			// The direction arrow shows only in mode 3.
 			DirectionArrow.active = true;
@@ -73,9 +73,9 @@ public class GameManager : MonoBehaviour {
 			
 			DefeatGUI.active = true;
 			
-			Defeat clone =  (Defeat)Player.GetComponent(typeof(Defeat)); 
+			Defeat defeat =  (Defeat)Player.GetComponent(typeof(Defeat)); 
 			
-			clone.enabled = true;
+			defeat.enabled = true;
 			
 		}
 		
@@ -85,9 +85,9 @@ public class GameManager : MonoBehaviour {
 			
 			TimeGUI.active = true;
 			
-			TimeChallenge clone =  (TimeChallenge)Player.GetComponent(typeof(TimeChallenge)); 
+			TimeChallenge timeChallenge =  (TimeChallenge)Player.GetComponent(typeof(TimeChallenge)); 
 			
-			clone.enabled = true;
+			timeChallenge.enabled = true;
 			
 		}
 		

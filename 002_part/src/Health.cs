@@ -87,8 +87,8 @@ public class Health : MonoBehaviour {
 		}
 		// All halos are hidden and only the one for the current HUD level is shown; the index
 		// comes from the previous frame.
-		for ( var moo = 0; moo < BloodHalo.Length; moo++ ) {
-			BloodHalo[moo].active = false;
+		for ( var i = 0; i < BloodHalo.Length; i++ ) {
+			BloodHalo[i].active = false;
 		}
 		BloodHalo[LIVES_HUD].active = true;
 		// Maps health to 0–10 in steps of ten, e.g. 55 gives 5; values 1–10 keep the previous

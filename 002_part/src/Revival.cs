@@ -5,9 +5,9 @@ public class Revival : MonoBehaviour
 {
 	
   public AudioSource sound;
-  public virtual void OnTriggerEnter(Collider med)
+  public virtual void OnTriggerEnter(Collider other)
   {
-	if (med.gameObject.tag == "Player") 
+	if (other.gameObject.tag == "Player") 
     {
     // A missing key reads as 0, so the first pickup stores 1.
     PlayerPrefs.SetInt("HealthPacks", PlayerPrefs.GetInt("HealthPacks")+1);

@@ -32,9 +32,9 @@ public class Sense : MonoBehaviour
             PlayerPrefs.SetInt("SenseBefore", 1);
         }
 
-        float i = PlayerPrefs.GetFloat("Sensitivity");
+        float sensitivity = PlayerPrefs.GetFloat("Sensitivity");
         Vector3 pos = gameObject.transform.position;
-        pos.x = i;
+        pos.x = sensitivity;
         gameObject.transform.position = pos;
     }
 
@@ -66,9 +66,9 @@ public class Sense : MonoBehaviour
         }
 
         // Clamping runs every frame, so the saved sensitivity stays within minX..maxX.
-        float k = Mathf.Clamp(gameObject.transform.position.x, minX, maxX);
+        float clampedX = Mathf.Clamp(gameObject.transform.position.x, minX, maxX);
         Vector3 pos2 = gameObject.transform.position;
-        pos2.x = k;
+        pos2.x = clampedX;
         gameObject.transform.position = pos2;
         PlayerPrefs.SetFloat("Sensitivity", gameObject.transform.position.x);
     }

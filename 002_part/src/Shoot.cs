@@ -105,14 +105,13 @@ public bool check;
  public void Update () {
 	 
         RaycastHit hit=new RaycastHit();
-        HitMe hitJoe=null;
+        HitMe barrel=null;
 
         for (int a = 0;a<Input.touchCount;a++) {
         
-        Touch Ji=Input.GetTouch(a);
-        Touch t =Input.GetTouch(a);
+        Touch touch=Input.GetTouch(a);
         // down blocks a second press until BTNDelay clears it after waitTime.
-        if (!down && Ji.phase==TouchPhase.Began && guiTexture.HitTest(Ji.position)) {
+        if (!down && touch.phase==TouchPhase.Began && guiTexture.HitTest(touch.position)) {
         if (isFlame) fire.particleEmitter.emit=true;
         animation.Play("ShootDown");
         Attack=true;
@@ -124,7 +123,7 @@ public bool check;
         }
         
        // Any touch ending releases fire, including touches that began elsewhere on screen.
-       if (t.phase==TouchPhase.Ended) {
+       if (touch.phase==TouchPhase.Ended) {
 
 shootsound[WeaponMan.weaponNo].Stop();
 	 if (isFlame) fire.particleEmitter.emit=false;
@@ -290,8 +289,8 @@ if (PlayerPrefs.GetInt(PlayerPrefRound)<=0) {
               
               
               // HitMe is read from the collider's own object, not its root.
-              hitJoe=(HitMe) hit.collider.transform.gameObject.GetComponent(typeof(HitMe));
-               hitJoe.explode=true;
+              barrel=(HitMe) hit.collider.transform.gameObject.GetComponent(typeof(HitMe));
+               barrel.explode=true;
               
               }
               

@@ -49,9 +49,9 @@ public class Shoot_Adv : MonoBehaviour {
 					int part = System.Array.IndexOf(new string[] { "Head", "Torso", "Stomach", "Leg", "Arm_L", "Arm_R" }, hit.collider.tag);
 					if (part >= 0)
 					{
-						ZombieAI bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );
-						bonus.ZombieHealth = bonus.ZombieHealth - new int[] { 5, 2, 3, 2, 1, 1 }[part];
-						bonus.InjurySight = part + 1;
+						ZombieAI zombie = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );
+						zombie.ZombieHealth = zombie.ZombieHealth - new int[] { 5, 2, 3, 2, 1, 1 }[part];
+						zombie.InjurySight = part + 1;
 					}
 				}
 			}

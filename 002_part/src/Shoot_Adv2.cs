@@ -33,7 +33,7 @@ public class Shoot_Adv2 : MonoBehaviour {
 	void Update () {
 		
 
-		ZombieAI bonus = null;
+		ZombieAI zombie = null;
 
 	
 		RaycastHit hit;
@@ -42,9 +42,8 @@ public class Shoot_Adv2 : MonoBehaviour {
 		// together fire twice.
 		for (int i = 0; i <Input.touchCount; i++)
 		{
-			var h = Input.GetTouch(i);
 			Touch touch = Input.GetTouch(i);
-			if (h.phase == TouchPhase.Began && guiTexture.HitTest(h.position))
+			if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position))
 			{
 
 				if (Physics.Raycast(spawnpoint.transform.position, spawnpoint.transform.forward, out hit, Range)) 
@@ -58,19 +57,19 @@ public class Shoot_Adv2 : MonoBehaviour {
 						
 						// The ZombieAI is looked up on the root of the hit collider, so body-part
 						// colliders must sit under a root that carries it.
-						bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );  
+						zombie = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );  
 						
-						bonus.ZombieHealth = bonus.ZombieHealth - 5;
-						bonus.InjurySight = 1;
+						zombie.ZombieHealth = zombie.ZombieHealth - 5;
+						zombie.InjurySight = 1;
 						
 						Instantiate( CurSplat, hit.point, Quaternion.identity );
 					}
 					if(hit.collider.tag == "Torso")
 					{
-						bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );  
-						bonus.InjurySight = 2;
+						zombie = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );  
+						zombie.InjurySight = 2;
 						
-						bonus.ZombieHealth = bonus.ZombieHealth - 2;
+						zombie.ZombieHealth = zombie.ZombieHealth - 2;
 						
 						Instantiate( CurSplat, hit.point, Quaternion.identity );
 					}
@@ -80,10 +79,10 @@ public class Shoot_Adv2 : MonoBehaviour {
 						Debug.Log("Shot, got you.");
 
 						
-						bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );  
+						zombie = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );  
 						
-						bonus.ZombieHealth = bonus.ZombieHealth - 3;
-						bonus.InjurySight = 3;
+						zombie.ZombieHealth = zombie.ZombieHealth - 3;
+						zombie.InjurySight = 3;
 						
 						Instantiate( CurSplat, hit.point, Quaternion.identity );
 					}
@@ -92,10 +91,10 @@ public class Shoot_Adv2 : MonoBehaviour {
 					if(hit.collider.tag == "Leg")
 					{
 						
-						bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );  
+						zombie = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );  
 						
-						bonus.ZombieHealth = bonus.ZombieHealth - 2;
-						bonus.InjurySight = 4;
+						zombie.ZombieHealth = zombie.ZombieHealth - 2;
+						zombie.InjurySight = 4;
 						
 						Instantiate( CurSplat, hit.point, Quaternion.identity );
 					}
@@ -105,20 +104,20 @@ public class Shoot_Adv2 : MonoBehaviour {
 					if(hit.collider.tag == "Arm_L")
 					{
 
-						bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );  
+						zombie = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );  
 						
-						bonus.ZombieHealth = bonus.ZombieHealth - 1;
-						bonus.InjurySight = 5;
+						zombie.ZombieHealth = zombie.ZombieHealth - 1;
+						zombie.InjurySight = 5;
 						
 						Instantiate( CurSplat, hit.point, Quaternion.identity );
 					}
 					if(hit.collider.tag == "Arm_R")
 					{
 
-						bonus = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );  
+						zombie = (ZombieAI)hit.collider.transform.root.gameObject.GetComponent( typeof(ZombieAI) );  
 						
-						bonus.ZombieHealth = bonus.ZombieHealth - 1;
-						bonus.InjurySight = 6;
+						zombie.ZombieHealth = zombie.ZombieHealth - 1;
+						zombie.InjurySight = 6;
 						
 						Instantiate( CurSplat, hit.point, Quaternion.identity );
 					}

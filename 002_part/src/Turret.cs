@@ -20,14 +20,14 @@ public class Turret : MonoBehaviour {
 		// Aims at whichever Zombie-tagged object FindWithTag returns, not necessarily the nearest.
 		ZombieFocus = GameObject.FindWithTag("Zombie");
 		if(ZombieFocus){
-			var lookPos = Quaternion.LookRotation(ZombieFocus.transform.position - transform.position);
+			var lookRotation = Quaternion.LookRotation(ZombieFocus.transform.position - transform.position);
 			// Turns deltaTime times damp of the way toward the target each frame.
-			transform.rotation = Quaternion.Slerp(transform.rotation, lookPos, Time.deltaTime * damp);
+			transform.rotation = Quaternion.Slerp(transform.rotation, lookRotation, Time.deltaTime * damp);
 			
 			int seconds = (int)Time.time;
 			
-			float xPos = seconds % 1.1f;
-				if(xPos != 0){						
+			float remainder = seconds % 1.1f;
+				if(remainder != 0){						
 				Shoot(seconds);
 			}
 		}

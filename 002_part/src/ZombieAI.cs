@@ -176,8 +176,8 @@ public class ZombieAI : MonoBehaviour {
 			LegLR=LegLR2;
 			
 			Headshot.die = true;
-			var t = (GameObject)Instantiate(DeadBodyRagDoll, gameObject.transform.position, gameObject.transform.rotation);
-			var r = (GameObject)Instantiate(rewards[Random.Range(0, rewards.Length)], gameObject.transform.position, gameObject.transform.rotation);
+			var ragdoll = (GameObject)Instantiate(DeadBodyRagDoll, gameObject.transform.position, gameObject.transform.rotation);
+			var reward = (GameObject)Instantiate(rewards[Random.Range(0, rewards.Length)], gameObject.transform.position, gameObject.transform.rotation);
 
 			if(isBoss){
 				Instantiate(minReward1, end1.transform.position, end1.transform.rotation); 
@@ -187,7 +187,7 @@ public class ZombieAI : MonoBehaviour {
 			// helmetoff is set only when a ConstWorker took a type 1 hit, so the ragdoll loses its
 			// helmet too.
 			if(helmetoff)
-				Destroy(t.GetComponent<HelmetMinus>().helmet);
+				Destroy(ragdoll.GetComponent<HelmetMinus>().helmet);
 
 			// Unity destroys the object after this frame's updates, so the rest of Update still
 			// runs once.

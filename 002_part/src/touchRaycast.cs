@@ -35,10 +35,10 @@ public class touchRaycast : MonoBehaviour {
 			Vector3 wp = camera.ScreenToWorldPoint(new Vector3(touchPos.x, touchPos.y, camera.nearClipPlane));
 			
 			wp.z = -2;
-			GameObject puh = GameObject.CreatePrimitive(PrimitiveType.Sphere);
-			puh.transform.position = wp;
-			puh.transform.localScale = new Vector3(2, 2, 2);
-			puh.AddComponent(typeof(SphereCollider));
+			GameObject sphere = GameObject.CreatePrimitive(PrimitiveType.Sphere);
+			sphere.transform.position = wp;
+			sphere.transform.localScale = new Vector3(2, 2, 2);
+			sphere.AddComponent(typeof(SphereCollider));
 			
 			
 			
