@@ -13,12 +13,12 @@ public class GrenadeBombe : UnityEngine.MonoBehaviour
 	{
 		// Raises the exploded flag at 2.9 seconds, a tenth of a second before the fuse blows.
 		this.Invoke("Noise", 2.9f);
-		yield return (object) new UnityEngine.WaitForSeconds(3f);
+		yield return new UnityEngine.WaitForSeconds(3f);
 		// Effect and damage area copy the grenade's position and rotation, so they spawn before it
 		// is destroyed.
 		UnityEngine.Object.Instantiate((UnityEngine.Object) this.explosion, this.gameObject.transform.position, this.gameObject.transform.rotation);
 		UnityEngine.Object.Instantiate((UnityEngine.Object) this.radius, this.gameObject.transform.position, this.gameObject.transform.rotation);
-		UnityEngine.Object.Destroy((UnityEngine.Object) this.gameObject);
+		UnityEngine.Object.Destroy(this.gameObject);
 	}
 
 	public virtual void Noise()
@@ -37,7 +37,7 @@ public class GrenadeBombe : UnityEngine.MonoBehaviour
 			this.Invoke("Noise", 0f);
 			UnityEngine.Object.Instantiate((UnityEngine.Object) this.explosion, this.gameObject.transform.position, this.gameObject.transform.rotation);
 			UnityEngine.Object.Instantiate((UnityEngine.Object) this.radius, this.gameObject.transform.position, this.gameObject.transform.rotation);
-			UnityEngine.Object.Destroy((UnityEngine.Object) this.gameObject);
+			UnityEngine.Object.Destroy(this.gameObject);
 		}
 	}
 

@@ -7,7 +7,7 @@ public class InfundsDelete : MonoBehaviour
   {
  	// Hides the object 1 s after Start. Start runs once, so turning it back on later does not hide
  	// it again.
- 	Invoke("Hide", (float)1);
+ 	Invoke("Hide", 1);
   }
   
   public virtual void Hide()

@@ -408,7 +408,7 @@ public class ZombieAI_ThirdOne : MonoBehaviour
                     // Product of two rolls and the whole seconds elapsed. baseDamage 4 and dice 6
                     // give 1 to 3 times 1 to 5, so at 10 seconds damage is between 10 and 150.
                     // With both at 1, damage equals seconds.
-                    damage = UnityEngine.Random.Range(1, baseDamage) * UnityEngine.Random.Range(1, dice) * (int)seconds;
+                    damage = UnityEngine.Random.Range(1, baseDamage) * UnityEngine.Random.Range(1, dice) * seconds;
                     // Limits the roll to one per new whole second. savedTime starts at 0, so no
                     // roll happens during the first second of play.
                     savedTime = seconds;

@@ -61,7 +61,7 @@ public class fpsStat : MonoBehaviour
         ++frames;
         // When the interval runs out, the average is shown: 25 frames summing 1250 display
         // "50.00".
-        if (!(timeleft > (double) 0))
+        if (!(timeleft > 0))
         {
             guiText.text = RuntimeServices.op_Addition(string.Empty, (accum / frames).ToString("f2"));
             timeleft = updateInterval;
