@@ -53,9 +53,8 @@ public class SmoothFollow : MonoBehaviour {
 		transform.position -= currentRot * Vector3.forward * distance;
 
 
-		float oy = currentHeight;
 		Vector3 vec = transform.position;
-		vec.y = oy; transform.position = vec;
+		vec.y = currentHeight; transform.position = vec;
 
 
 		transform.LookAt (target);

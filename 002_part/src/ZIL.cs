@@ -13,7 +13,6 @@ public class ZIL : MonoBehaviour {
 
 	public void Update () {
 		// Shows Spawner.LEFT as plain text each frame.
-		var liesLeft = Spawner.LEFT;
-		gameObject.guiText.text = liesLeft.ToString();
+		gameObject.guiText.text = Spawner.LEFT.ToString();
 	}
 }

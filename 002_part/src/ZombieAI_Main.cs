@@ -22,13 +22,11 @@ public static int moveSpeed = 1;
 	
 	{
 	
-	var movespeed = moveSpeed;
-	
 	Vector3 targetDir = target.position - myTransform.position;
 	// Zeroing y keeps the turn on the horizontal plane.
 	targetDir.y = 0;
 	myTransform.rotation = Quaternion.Slerp(myTransform.rotation, Quaternion.LookRotation(targetDir), rotationSpeed * Time.deltaTime);
-	myTransform.position += myTransform.forward * movespeed * Time.deltaTime;
+	myTransform.position += myTransform.forward * moveSpeed * Time.deltaTime;
 
 	}
 		

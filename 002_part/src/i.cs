@@ -39,9 +39,8 @@ public class i : MonoBehaviour
         }
 
         // The loop can stop short of the target, so the exact final alpha is set here.
-        float newAlpha2 = targetAlpha;
         Color mat1Color2 = mat1.color;
-        mat1Color2.a = newAlpha2;
+        mat1Color2.a = targetAlpha;
         mat1.color = mat1Color2;
     }
 }

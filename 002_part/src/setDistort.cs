@@ -35,84 +35,83 @@ public class setDistort : MonoBehaviour
             begin = false;
         }
         // The ratio of distance to distDiv drives the scale of distortSheet2.
-        float num1 = Vector3.Distance(target.transform.position,
+        float distance = Vector3.Distance(target.transform.position,
             gameObject.transform.position);
-        float num2 = num1 / distDiv;
-        test = num2;
+        test = distance / distDiv;
         // A ratio under 0.5 picks one tier, from 0.035 under 0.07 down to 0.002 under 0.5, and 0.5
         // or more keeps 0.035. Only x and z change; y is kept.
-        if (num1 / distDiv >= 0.07f)
+        if (distance / distDiv >= 0.07f)
         {
             Vector3 localScale1 = distortSheet2.localScale;
-            var num3 = localScale1.x = 0.035f;
+            localScale1.x = 0.035f;
             distortSheet2.localScale = localScale1;
             Vector3 localScale2 = distortSheet2.localScale;
-            var num4 = localScale2.z = 0.035f;
+            localScale2.z = 0.035f;
             distortSheet2.localScale = localScale2;
         }
-        if (num1 / (double) distDiv < 0.07f)
+        if (distance / (double) distDiv < 0.07f)
         {
             Vector3 localScale1 = distortSheet2.localScale;
-            var num3 = localScale1.x = 0.035f;
+            localScale1.x = 0.035f;
             distortSheet2.localScale = localScale1;
             Vector3 localScale2 = distortSheet2.localScale;
-            var num4 = localScale2.z = 0.035f;
+            localScale2.z = 0.035f;
             distortSheet2.localScale = localScale2;
         }
-        else if (num1 / (double) distDiv < 0.1f)
+        else if (distance / (double) distDiv < 0.1f)
         {
             Vector3 localScale1 = distortSheet2.localScale;
-            var num3 = localScale1.x = 0.0189971f;
+            localScale1.x = 0.0189971f;
             distortSheet2.localScale = localScale1;
             Vector3 localScale2 = distortSheet2.localScale;
-            var num4 = localScale2.z = 0.0189971f;
+            localScale2.z = 0.0189971f;
             distortSheet2.localScale = localScale2;
         }
-        else if (num1 / (double) distDiv < 0.2f)
+        else if (distance / (double) distDiv < 0.2f)
         {
             Vector3 localScale1 = distortSheet2.localScale;
-            var num3 = localScale1.x = 0.013f;
+            localScale1.x = 0.013f;
             distortSheet2.localScale = localScale1;
             Vector3 localScale2 = distortSheet2.localScale;
-            var num4 = localScale2.z = 0.013f;
+            localScale2.z = 0.013f;
             distortSheet2.localScale = localScale2;
         }
-        else if (num1 / (double) distDiv < 0.3f)
+        else if (distance / (double) distDiv < 0.3f)
         {
             Vector3 localScale1 = distortSheet2.localScale;
-            var num3 = localScale1.x = 0.007f;
+            localScale1.x = 0.007f;
             distortSheet2.localScale = localScale1;
             Vector3 localScale2 = distortSheet2.localScale;
-            var num4 = localScale2.z = 0.007f;
+            localScale2.z = 0.007f;
             distortSheet2.localScale = localScale2;
         }
-        else if (num1 / (double) distDiv < 0.4f)
+        else if (distance / (double) distDiv < 0.4f)
         {
             Vector3 localScale1 = distortSheet2.localScale;
-            var num3 = localScale1.x = 0.0035f;
+            localScale1.x = 0.0035f;
             distortSheet2.localScale = localScale1;
             Vector3 localScale2 = distortSheet2.localScale;
-            var num4 = localScale2.z = 0.0035f;
+            localScale2.z = 0.0035f;
             distortSheet2.localScale = localScale2;
         }
-        else if (num1 / (double) distDiv < 0.5f)
+        else if (distance / (double) distDiv < 0.5f)
         {
             Vector3 localScale1 = distortSheet2.localScale;
-            var num3 = localScale1.x = 0.002f;
+            localScale1.x = 0.002f;
             distortSheet2.localScale = localScale1;
             Vector3 localScale2 = distortSheet2.localScale;
-            var num4 = localScale2.z = 0.002f;
+            localScale2.z = 0.002f;
             distortSheet2.localScale = localScale2;
         }
         // This uses the screenPos from the previous frame, since it is refreshed at the end of
         // Update. For example, x 400, offset1 200 and posput1 -1 give 1.
-        var num5 = screenPos.x / (double) offset1 + posput1;
+        var sheetX = screenPos.x / (double) offset1 + posput1;
         Vector3 localPosition1 = distortSheet2.localPosition;
-        var num6 = localPosition1.x = (float) num5;
+        localPosition1.x = (float) sheetX;
         distortSheet2.localPosition = localPosition1;
-        var num7 = screenPos.y / (double) offset2 + posput2;
+        var sheetY = screenPos.y / (double) offset2 + posput2;
         Vector3 localPosition2 = distortSheet2.localPosition;
-        var num8 = localPosition2.y = (float) num7;
+        localPosition2.y = (float) sheetY;
         distortSheet2.localPosition = localPosition2;
         // This needs a camera tagged MainCamera.
         worldPos = Camera.main.ScreenToWorldPoint(screenPos);
