@@ -31,13 +31,13 @@ public class ZombieAI_ThirdOne : MonoBehaviour
     private Transform myTransform;
     private int idle;
     /// <summary>
-    /// The switch in Update tests the literal values 1, 2 and 3, so these codes must keep these
-    /// numbers. The distance rules never select dead.
+    /// The state codes that status holds and the switch in Update tests. The distance rules
+    /// never select dead.
     /// </summary>
-    private readonly int returnToSpawn = 1;
-    private readonly int chasePlayer = 2;
-    private readonly int attackPlayer = 3;
-    private readonly int dead = 4;
+    private const int returnToSpawn = 1;
+    private const int chasePlayer = 2;
+    private const int attackPlayer = 3;
+    private const int dead = 4;
     private int status;
     private string monsterStats;
     private int seconds;
@@ -100,7 +100,7 @@ public class ZombieAI_ThirdOne : MonoBehaviour
             // Patrol rules. lastWaypoint 0 means no waypoint is committed yet. Otherwise it holds
             // the waypoint (1 to 5) being walked to. All comparisons are strict, so two equal
             // distances fail every test and the else branch is taken.
-            case 1:
+            case returnToSpawn:
                 // Nothing committed and the nearest waypoint is more than 4 away: walk to that
                 // nearest one and commit to it.
                 if (distForWaypoint1 < distForWaypoint2 && distForWaypoint1 < distForWaypoint3 && distForWaypoint1 < distForWaypoint4 && distForWaypoint1 < distForWaypoint5 && distForWaypoint1 > 4 && lastWaypoint == 0)
@@ -381,7 +381,7 @@ public class ZombieAI_ThirdOne : MonoBehaviour
                     goTo = "Chase";
                 }
                 break;
-            case 2:
+            case chasePlayer:
                 // Chasing clears the patrol commitment, so patrol restarts from the nearest
                 // waypoint when the victim gets beyond 20.
                 target = this.victim;
@@ -390,7 +390,7 @@ public class ZombieAI_ThirdOne : MonoBehaviour
                 myTransform.position += transform.forward * (this.speed / 1) * Time.deltaTime;
                 goTo = "Chase";
                 break;
-            case 3:  
+            case attackPlayer:  
                 // Attack only turns toward the victim and does not move.
                 target = this.victim;
                 this.lastWaypoint = 0;
