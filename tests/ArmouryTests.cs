@@ -393,7 +393,7 @@ public class ArmouryTests : SceneTest
 		Host.Build(() =>
 		{
 			Body(Obj("Player", "Player"), 0.5f, false);
-			var trap = Obj("trap", pos: new Vector3(0, 0, 3)); trap.AddComponent<BoxCollider>().isTrigger = true; trap.AddComponent<measdf>();
+			var trap = Obj("trap", pos: new Vector3(0, 0, 3)); trap.AddComponent<BoxCollider>().isTrigger = true; trap.AddComponent<PlayerKillZone>();
 			if (ignore) trap.AddComponent<IgnorePlayer>();
 		});
 		Host.Frame();

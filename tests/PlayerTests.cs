@@ -131,7 +131,7 @@ public class PlayerTests : SceneTest
 		Health.DEAD = false;
 		Level();
 		var zombie = Body("Zombie", 20);
-		On<measdf>(Zone("Drop", 10));
+		On<PlayerKillZone>(Zone("Drop", 10));
 		Host.Frame();
 		Walk(zombie, 10);
 		Assert.Equal(99, Health.LIVES);

@@ -124,7 +124,7 @@ public class ShopTests : SceneTest
 			(rad = Button(0.8f, 0.5f, "rad")).AddComponent<RadGive>();
 			(money = Label()).AddComponent<DisplayAmount>().Color1 = Red;
 			Obj().AddComponent<TillBought>();
-			Obj().AddComponent<ac>().show = Off("note");
+			Obj().AddComponent<DailyBonus>().show = Off("note");
 		});
 		Host.Load("Shop"); Host.Frame();
 		Assert.Equal((true, "150", Red), (buy.active, money.guiText.text, money.guiText.material.color));
@@ -201,13 +201,13 @@ public class ShopTests : SceneTest
 	{
 		BuyWeapon.weaponInd = 0;
 		Prefs(("MONEY", 10));
-		GameObject menu = null, up = null; ac bonus = null; setmoney wipe = null;
+		GameObject menu = null, up = null; DailyBonus bonus = null; setmoney wipe = null;
 		Host.Build(() =>
 		{
 			(menu = Off("buyMenu")).AddComponent<BuyWeapon>();
 			var g = (up = Button(0.2f)).AddComponent<BuyGUIUp>(); g.buyMenu = menu; g.num = 4;
-			bonus = Obj("bonus").AddComponent<ac>(); bonus.show = Off("note"); bonus.lastDay = DateTime.Now.AddDays(-1).Day;
-			Obj("same day").AddComponent<ac>().show = Off("note2");
+			bonus = Obj("bonus").AddComponent<DailyBonus>(); bonus.show = Off("note"); bonus.lastDay = DateTime.Now.AddDays(-1).Day;
+			Obj("same day").AddComponent<DailyBonus>().show = Off("note2");
 			wipe = Obj().AddComponent<setmoney>();
 		});
 		Host.Touch(new Vector2(5, 5)); Host.Frame();
@@ -231,7 +231,7 @@ public class ShopTests : SceneTest
 	public void J11_EquippedPistolAndGrenadeShowInTheLevel()
 	{
 		Prefs(("WeaponManager", 4), ("GrenadeManager", 3), ("RP_Bought", 2), ("GG_Bought", 2));
-		Script<IsActive>(); Script<n>(); Host.Frame();
+		Script<IsActive>(); Script<IsActiveGrenade>(); Host.Frame();
 		Assert.Equal((1, 1), (Pref("WeaponManager"), Pref("GrenadeManager")));
 		GameObject shotgun = null, pistol = null, g1 = null, g2 = null; int loads = 0;
 		Host.Scene("Equip", () =>

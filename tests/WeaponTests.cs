@@ -306,7 +306,7 @@ public class WeaponTests : SceneTest
 	/// <summary>The pistol's and the shotgun's HUDs: fire and reload buttons, ammo labels, the models' managers.</summary>
 	ZombieAI Sidearms(string part)
 	{
-		Ammo2.EMPTY = Ammo.EMPTY = ad.isreloading = Shoot_Adv.shotgun = PistolManagert.pShoot = PistolManagert.isLoading = false;
+		Ammo2.EMPTY = Ammo.EMPTY = ShotgunReload.isreloading = Shoot_Adv.shotgun = PistolManagert.pShoot = PistolManagert.isLoading = false;
 		ZombieAI z = null;
 		Host.Build(() =>
 		{
@@ -329,7 +329,7 @@ public class WeaponTests : SceneTest
 			s.spawnpoint = spawn; s.shotsound = shotSound = shotgun.AddComponent<AudioSource>();
 			var a = Label("shotgunAmmo").AddComponent<Ammo>(); a.Shoot = shotgun; a.Shoot_Disabled = shotgunOff = Obj("shotgunOff");
 			shotgunReload = Button(0.6f, 0.8f, "shotgunReload");
-			shotgunReload.AddComponent<ad>();
+			shotgunReload.AddComponent<ShotgunReload>();
 			shotgunReload.AddComponent<reloadshotgun>().sound = shotgunReloadSound = shotgunReload.AddComponent<AudioSource>();
 			shotgunModel = Obj("shotgun"); shotgunModel.AddComponent<Animation>();
 			shotgunModel.AddComponent<ShotgunManager>().flash = shotgunFlash = Obj("shotgunFlash");

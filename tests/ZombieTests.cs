@@ -340,9 +340,9 @@ public class ZombieTests : SceneTest
 	}
 
 	[Fact]
-	public void J35_AIIIIWandersAndPauseZombieKeepsItsParent()
+	public void J35_WanderAIWandersAndPauseZombieKeepsItsParent()
 	{
-		var a = Script<AIIII>();
+		var a = Script<WanderAI>();
 		var holder = Obj("holder");
 		Script<PauseZombie>(a.gameObject, p => p.newObject = holder);
 		Host.Frame();
@@ -394,7 +394,7 @@ public class ZombieTests : SceneTest
 		multitouch.multiTouchEnabled = ActiveScript.ButtonActive = false;
 		var mat = new Material { color = new Color(1, 1, 1, 0.3f) };
 		Texture2D t1 = new Texture2D(), t2 = new Texture2D();
-		Script<i>(null, f => { f.mat1 = mat; f.time = 1; });
+		Script<FadeOutMaterial>(null, f => { f.mat1 = mat; f.time = 1; });
 		var sparks = Obj("sparks").AddComponent<ParticleEmitter>(); Script<killParticles>(sparks.gameObject);
 		var smoke = Obj("smoke").AddComponent<ParticleEmitter>(); Script<Particle_SetInitialStates>(smoke.gameObject);
 		var decal = Obj("decal").AddComponent<Renderer>(); Script<randMat>(decal.gameObject, r => r.randTex = new[] { t1, t2 });

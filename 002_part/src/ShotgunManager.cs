@@ -37,9 +37,9 @@ public GameObject flash;
 		
 	}
 		
-	 if(ad.isreloading == true)
+	 if(ShotgunReload.isreloading == true)
 	 {
-		 ad.isreloading = false;
+		 ShotgunReload.isreloading = false;
 		 
 		 animation.Play("ShotgunReload");
 		 

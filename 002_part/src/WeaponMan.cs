@@ -624,7 +624,7 @@ void Update () {
 
 }
 
-public class measdf : MonoBehaviour
+public class PlayerKillZone : MonoBehaviour
 {
     void OnTriggerEnter (Collider other)
     {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class AIIII : MonoBehaviour 
+public class WanderAI : MonoBehaviour 
 {
 
 public int Speed = 10;

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class ac : MonoBehaviour
+public class DailyBonus : MonoBehaviour
 {
   public int lastDay = DateTime.Now.Day;
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class n : MonoBehaviour
+public class IsActiveGrenade : MonoBehaviour
 {
   public virtual void Start()
   {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class ad : MonoBehaviour
+public class ShotgunReload : MonoBehaviour
 {
   [System.NonSerialized]
   public static bool isreloading;

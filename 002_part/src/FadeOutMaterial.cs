@@ -5,7 +5,7 @@ using UnityEngine;
 
 // Fades out a material after a delay
 [Serializable]
-public class i : MonoBehaviour
+public class FadeOutMaterial : MonoBehaviour
 {
     public Material mat1;
     public float time;
