@@ -438,9 +438,9 @@ public class ZombieTests : SceneTest
 		moving.CharMoved = true; Host.Frame();
 		Assert.True(anim.IsPlaying("Gun_Walk"));
 		hero.transform.position = new Vector3(11, 0, 0);
-		Assert.True(moving.Yoho());
+		Assert.True(moving.HasMoved());
 		hero.transform.position = new Vector3(20, 0, 0);
-		Assert.False(moving.Yoho());
+		Assert.False(moving.HasMoved());
 		Assert.Contains("Moving", Host.Logged);
 	}
 

@@ -13,7 +13,7 @@ public class AmIMoving : MonoBehaviour
         lastPos = transform.position;
     }
 
-    public bool Yoho()
+    public bool HasMoved()
     {
         // Calculate how much we've moved since last frame
         Vector3 dist = transform.position - lastPos;
