@@ -66,7 +66,7 @@ public class Defeat : MonoBehaviour
 	public virtual void SpawnEnemies()
 		{
 		Invoke("SpawnEnemies",timer) ;
-		var clone = (GameObject)Instantiate(currentzombie,currentpoint.transform.position,transform.rotation) ;
+		Instantiate(currentzombie,currentpoint.transform.position,transform.rotation) ;
 		}
 
 	public virtual void Update()

@@ -64,7 +64,7 @@ public class Deliver : MonoBehaviour
 
 	public virtual void SpawnEnemies()
 		{
-		var clone = (GameObject)Instantiate(currentzombie,currentpoint.transform.position,transform.rotation) ;
+		Instantiate(currentzombie,currentpoint.transform.position,transform.rotation) ;
 		}
 
 	public virtual void Update()

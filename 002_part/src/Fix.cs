@@ -104,7 +104,7 @@ public class Fix : MonoBehaviour
 		if(canSpawnA)
 		{
 			amountInLevel ++;
-			GameObject clone =  (GameObject)Instantiate(currentzombie, currentpoint.transform.position ,transform.rotation );
+			Instantiate(currentzombie, currentpoint.transform.position ,transform.rotation );
 		}
 	}
 

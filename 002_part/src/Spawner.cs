@@ -142,7 +142,7 @@ public class Spawner : MonoBehaviour
 	{
 				
 		// Uses the point and type picked in the latest Update.
-		GameObject spawn = Instantiate(currentzombie, currentpoint.transform.position, transform.rotation) as GameObject;
+		Instantiate(currentzombie, currentpoint.transform.position, transform.rotation);
 		amountSpawned ++;
 	}
 

@@ -62,7 +62,7 @@ public bool adam;
 {
 	Invoke("SpawnEnemies" , timer);
 	// Uses whichever zombie and spawn point the latest Update picked.
-	GameObject zombie = (GameObject)Instantiate(currentzombie , currentpoint.transform.position , transform.rotation);
+	Instantiate(currentzombie , currentpoint.transform.position , transform.rotation);
 }
 
 	public virtual void Update () {

@@ -177,7 +177,7 @@ public class ZombieAI : MonoBehaviour {
 			
 			Headshot.die = true;
 			var ragdoll = (GameObject)Instantiate(DeadBodyRagDoll, gameObject.transform.position, gameObject.transform.rotation);
-			var reward = (GameObject)Instantiate(rewards[Random.Range(0, rewards.Length)], gameObject.transform.position, gameObject.transform.rotation);
+			Instantiate(rewards[Random.Range(0, rewards.Length)], gameObject.transform.position, gameObject.transform.rotation);
 
 			if(isBoss){
 				Instantiate(minReward1, end1.transform.position, end1.transform.rotation); 
